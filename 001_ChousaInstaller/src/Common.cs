@@ -5,8 +5,6 @@ using System.Data;
 using System.Runtime.InteropServices;
 using System.Reflection;
 using System.Drawing;
-using ZALNENORDatabaseCntl;
-using clsZALNENORRegistry;
 /// <summary>
 /// Static helpers shared across forms: address splitting, code-to-label lookups, range filter
 /// building, twip and pixel conversion, and saving window layout.

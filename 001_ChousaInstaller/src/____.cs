@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using ZALNENORDatabaseCntl;
-using data;
-using clsZALNENORRegistry;
 
 /// <summary>
 /// 共通編集

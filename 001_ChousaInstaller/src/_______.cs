@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ZALNENORCodeSearch;
-using ZALNENORDatabaseCntl;
 using DraleVik;
 using System.Net;
 using System.IO;

@@ -42,10 +42,10 @@ static public class clsDateConv
         string strSQL = string.Format("SELECT * FROM {0} ORDER BY 開始日;", strTblName);
 
         clsDateConv.EraInfoStruct era;
-        OPSDatabaseCntl.clsDatabase dbs = new OPSDatabaseCntl.clsDatabase();
+        clsDatabase dbs = new clsDatabase();
         if (dbs.OpenDB(strDBFName) == true)
         {
-            OPSDatabaseCntl.clsRecordset rss = dbs.OpenRecordset(strSQL);
+            clsRecordset rss = dbs.OpenRecordset(strSQL);
             if (rss != null)
             {
                 if (rss.Count > 0)

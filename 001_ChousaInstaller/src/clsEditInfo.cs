@@ -180,14 +180,14 @@ public class clsEditInfo
 	/// </summary>
 	public void SetEditDataInfo()
 	{
-		OPSDatabaseCntl.clsDatabase dbTempSettingDB = new OPSDatabaseCntl.clsDatabase();
+		clsDatabase dbTempSettingDB = new clsDatabase();
 
 		if (dbTempSettingDB.OpenDB(clsGlobalMod.TempDBFName) == false)
 		{
 			return;
 		}
 
-		OPSDatabaseCntl.clsRecordset rsTempSetting = dbTempSettingDB.OpenRecordset("tbl編集対象地点");
+		clsRecordset rsTempSetting = dbTempSettingDB.OpenRecordset("tbl編集対象地点");
 		if(rsTempSetting.Count > 0)
 		{
 			strMainNo1 = rsTempSetting["標準地番号１"].ToString();

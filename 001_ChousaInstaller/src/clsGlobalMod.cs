@@ -5,9 +5,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Access.Dao;
-using OPSAllocate;
-using OPSCodeSearch;
-using OPSDatabaseCntl;
 using DraleVik.Properties;
 
 /// <summary>

@@ -70,12 +70,12 @@ public class clsIconSetting
 	public void SetSetting()
 	{
 		// 運用テーブルを取得
-		OPSDatabaseCntl.clsDatabase cDB = new OPSDatabaseCntl.clsDatabase();
+		clsDatabase cDB = new clsDatabase();
 		if (!cDB.OpenDB(clsGlobalMod.DataDBFName))
 		{
 			return;
 		}
-		OPSDatabaseCntl.clsRecordset cRs = cDB.OpenRecordset("運用");
+		clsRecordset cRs = cDB.OpenRecordset("運用");
 		if (cRs.Count > 0)
 		{
 			// For KK and KC, the same three slots are read from columns named for subject,

@@ -141,7 +141,7 @@ public class clsKZEditInfo
 			return;
 		}
 
-		OPSDatabaseCntl.clsRecordset rsTempSetting = clsGlobalMod.dbsDB_T.OpenRecordset("tbl編集対象地点");
+		clsRecordset rsTempSetting = clsGlobalMod.dbsDB_T.OpenRecordset("tbl編集対象地点");
 		if(rsTempSetting.Count > 0)
 		{
 			strMainNo = rsTempSetting["標準地番号"].ToString();

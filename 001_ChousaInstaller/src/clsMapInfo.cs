@@ -45,7 +45,7 @@ public class clsMapInfo
 	/// </summary>
 	public void SetMapInfo()
 	{
-		OPSDatabaseCntl.clsDatabase dbTempSettingDB = new OPSDatabaseCntl.clsDatabase();
+		clsDatabase dbTempSettingDB = new clsDatabase();
 
 		// If the settings database cannot be opened the flags are left unchanged.
 		if (dbTempSettingDB.OpenDB(clsGlobalMod.TempDBFName) == false)
@@ -53,7 +53,7 @@ public class clsMapInfo
 			return;
 		}
 
-		OPSDatabaseCntl.clsRecordset rsTempSetting = dbTempSettingDB.OpenRecordset("tblMapValue");
+		clsRecordset rsTempSetting = dbTempSettingDB.OpenRecordset("tblMapValue");
 		if (rsTempSetting.Count > 0)
 		{
 			rsTempSetting.MoveFirst();
@@ -87,14 +87,14 @@ public class clsMapInfo
 	/// </summary>
 	public void UpdateMapInfo(string strItemName, string strValue)
 	{
-		OPSDatabaseCntl.clsDatabase dbTempSettingDB = new OPSDatabaseCntl.clsDatabase();
+		clsDatabase dbTempSettingDB = new clsDatabase();
 
 		if (dbTempSettingDB.OpenDB(clsGlobalMod.TempDBFName) == false)
 		{
 			return;
 		}
 
-		OPSDatabaseCntl.clsRecordset rsTempSetting;
+		clsRecordset rsTempSetting;
 		string strSQL = string.Format("tblMapValue");
 		rsTempSetting = dbTempSettingDB.OpenRecordset(strSQL);
 		// The row is looked up by item name, so each name is kept to a single row.

@@ -38,13 +38,13 @@ public class clsPopupSetting
 
 		udtItems.Clear();
 
-		OPSDatabaseCntl.clsDatabase cDB = new OPSDatabaseCntl.clsDatabase();
+		clsDatabase cDB = new clsDatabase();
 		if (!cDB.OpenDB(clsGlobalMod.TempDBFName))
 		{
 			return;
 		}
 
-		OPSDatabaseCntl.clsRecordset cRs = cDB.OpenRecordset("tbl地図ポップアップ設定");
+		clsRecordset cRs = cDB.OpenRecordset("tbl地図ポップアップ設定");
 		if (cRs.Count > 0)
 		{
 			// Each column is a yes/no display flag, and its column name selects which popup row it
@@ -441,13 +441,13 @@ public class clsPopupSetting
 
 		udtItems.Clear();
 
-		OPSDatabaseCntl.clsDatabase cDB = new OPSDatabaseCntl.clsDatabase();
+		clsDatabase cDB = new clsDatabase();
 		if (!cDB.OpenDB(clsGlobalMod.TempDBFName))
 		{
 			return;
 		}
 
-		OPSDatabaseCntl.clsRecordset cRs = cDB.OpenRecordset("tbl地図ポップアップ設定");
+		clsRecordset cRs = cDB.OpenRecordset("tbl地図ポップアップ設定");
 		if (cRs.Count > 0)
 		{
 			for (int intIndex = 0; intIndex < cRs.Fields.Count; intIndex++)

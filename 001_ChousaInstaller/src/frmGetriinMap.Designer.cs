@@ -1,4 +1,3 @@
-using uClassLibrary;
 
 partial class frm地理院地図切抜
 {

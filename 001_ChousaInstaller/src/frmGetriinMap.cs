@@ -4,9 +4,7 @@ using System.Windows.Forms;
 
 using Microsoft.Web.WebView2.Core;
 
-using ZALNENORBase;
 
-using uClassLibrary;
 
 public partial class frm地理院地図切抜 : frmBaseForm
 {

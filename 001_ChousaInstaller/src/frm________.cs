@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ZALNENORDatabaseCntl;
 
 public class frm事例図面参照設定 : frmBaseForm
 {
@@ -13,7 +12,7 @@ public class frm事例図面参照設定 : frmBaseForm
 
     private void frm事例図面参照設定_Load(object sender, EventArgs e)
     {
-        ZALNENORDatabaseCntl.clsDatabase objDB = new ZALNENORDatabaseCntl.clsDatabase();
+        clsDatabase objDB = new clsDatabase();
 
         // These texts override the designer captions, and their last two characters name the file
         // the folder check looks for.
@@ -24,7 +23,7 @@ public class frm事例図面参照設定 : frmBaseForm
         {
             return;
         }
-        ZALNENORDatabaseCntl.clsRecordset objRS = objDB.OpenRecordset("図面参照先");
+        clsRecordset objRS = objDB.OpenRecordset("図面参照先");
         if (clsCmnFunc.CLng(objRS["図面対象ソフト"]) == 0)
         {
             optソフト0.Checked = true;
@@ -190,7 +189,7 @@ public class frm事例図面参照設定 : frmBaseForm
     /// <return>処理が成功の場合はTRUE、失敗の場合はFALSE</return>
     private bool 事例図面参照設定_保存()
     {
-        ZALNENORDatabaseCntl.clsDatabase objDB = new ZALNENORDatabaseCntl.clsDatabase();
+        clsDatabase objDB = new clsDatabase();
         string strSQL;
         byte bytISurvey = 0;
         if (!optソフト0.Checked)

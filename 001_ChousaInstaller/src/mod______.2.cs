@@ -3,14 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
-using OPSDatabaseCntl;
-using static DraleVik.clsCmnFunc;
-using static DraleVik.clsDateConv;
-using static DraleVik.mod画面配置;
-using static DraleVik.clsGlobalMod;
-using static DraleVik.mod画像管理;
-using static DraleVik.共通;
-using static DraleVik.modプロット図制御;
+using static ZipCntl26Kz.clsCmnFunc;
+using static clsDateConv;
+using static ChousaInstaller.mod画面配置;
+using static clsGlobalMod;
+using static ChousaInstaller.mod画像管理;
+using static 共通;
+using static modプロット図制御;
 
 public static class mod事例情報表示
 {
@@ -985,10 +984,10 @@ public static class mod事例情報表示
         clsDatabase x_Db = new clsDatabase();
 
         clsRecordset rs_a, rs_b;
-        OPSCodeSearch.clsCode cls_コード都道府県 = new OPSCodeSearch.clsCode(DataDBFName, "コード都道府県");
-        OPSCodeSearch.clsCode cls_コード市区町村 = new OPSCodeSearch.clsCode(DataDBFName, "コード市区町村");
-        OPSCodeSearch.clsCode cls_コード = new OPSCodeSearch.clsCode(DataDBFName, "コード");
-        OPSCodeSearch.clsCode cls_コード事例 = new OPSCodeSearch.clsCode(DataDBFName, "コード事例");
+        clsCode cls_コード都道府県 = new clsCode(DataDBFName, "コード都道府県");
+        clsCode cls_コード市区町村 = new clsCode(DataDBFName, "コード市区町村");
+        clsCode cls_コード = new clsCode(DataDBFName, "コード");
+        clsCode cls_コード事例 = new clsCode(DataDBFName, "コード事例");
         //
         //DB接続
         if (!x_Db.OpenDB(MasterDBFName)) return "";
@@ -1762,10 +1761,10 @@ public static class mod事例情報表示
         string strWk, strWk1, strWk2;
         clsDatabase x_Db;
         clsRecordset rs_a, rs_b;
-        OPSCodeSearch.clsCode cls_コード都道府県 = new OPSCodeSearch.clsCode(DataDBFName, "コード都道府県");
-        OPSCodeSearch.clsCode cls_コード市区町村 = new OPSCodeSearch.clsCode(DataDBFName, "コード市区町村");
-        OPSCodeSearch.clsCode cls_コード = new OPSCodeSearch.clsCode(DataDBFName, "コード");
-        OPSCodeSearch.clsCode cls_コード事例 = new OPSCodeSearch.clsCode(DataDBFName, "コード事例");
+        clsCode cls_コード都道府県 = new clsCode(DataDBFName, "コード都道府県");
+        clsCode cls_コード市区町村 = new clsCode(DataDBFName, "コード市区町村");
+        clsCode cls_コード = new clsCode(DataDBFName, "コード");
+        clsCode cls_コード事例 = new clsCode(DataDBFName, "コード事例");
         //
         //インスタンス
         x_Db = new clsDatabase();
@@ -2048,10 +2047,10 @@ public static class mod事例情報表示
         string strSQl;
         clsDatabase x_Db = new clsDatabase();
         clsRecordset rs_賃貸時点, rs_賃貸事例カード;
-        OPSCodeSearch.clsCode cls_コード都道府県 = new OPSCodeSearch.clsCode(DataDBFName, "コード都道府県");
-        OPSCodeSearch.clsCode cls_コード市区町村 = new OPSCodeSearch.clsCode(DataDBFName, "コード市区町村");
-        OPSCodeSearch.clsCode cls_コード = new OPSCodeSearch.clsCode(DataDBFName, "コード");
-        OPSCodeSearch.clsCode cls_コード事例 = new OPSCodeSearch.clsCode(DataDBFName, "コード事例");
+        clsCode cls_コード都道府県 = new clsCode(DataDBFName, "コード都道府県");
+        clsCode cls_コード市区町村 = new clsCode(DataDBFName, "コード市区町村");
+        clsCode cls_コード = new clsCode(DataDBFName, "コード");
+        clsCode cls_コード事例 = new clsCode(DataDBFName, "コード事例");
         //
         //DB接続
         if (!x_Db.OpenDB(MasterDBFName)) return "";
@@ -2271,8 +2270,8 @@ public static class mod事例情報表示
         //
         clsDatabase x_Db = new clsDatabase();
         clsRecordset rs_賃貸時点, rs_賃貸事例カード;
-        OPSCodeSearch.clsCode cls_コード = new OPSCodeSearch.clsCode(DataDBFName, "コード");
-        OPSCodeSearch.clsCode cls_コード事例 = new OPSCodeSearch.clsCode(DataDBFName, "コード事例");
+        clsCode cls_コード = new clsCode(DataDBFName, "コード");
+        clsCode cls_コード事例 = new clsCode(DataDBFName, "コード事例");
 
 
 

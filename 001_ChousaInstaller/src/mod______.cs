@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZALNENORDatabaseCntl;
 
 public static class modアイコン指定
 {

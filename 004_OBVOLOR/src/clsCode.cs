@@ -5,6 +5,51 @@ using System.Windows.Forms;
 /// </summary>
 class clsCode
 {
+    public clsCode()
+    {
+    }
+
+    /// <summary>
+    /// 指定テーブルを、その主キーで引くコンストラクタ（001の呼び出し形）
+    /// </summary>
+    /// <param name="strFName">データベースファイル名</param>
+    /// <param name="strTblName">コードテーブル名</param>
+    public clsCode(string strFName, string strTblName)
+    {
+        clsDBCntl dbsCode = new clsDBCntl();
+        if (dbsCode.OpenDB(strFName))
+        {
+            rstTarget = dbsCode.OpenRecordset(strTblName);
+            dbsCode.CloseDB();
+            blnTableMode = true;
+        }
+    }
+
+    /// <summary>
+    /// 引くキーの列を設定する
+    /// </summary>
+    public void SetPrimaryKey(string[] aryKey)
+    {
+        rstTarget.SetPrimaryKey(aryKey);
+    }
+
+    /// <summary>
+    /// キー（主キーの順）に対応する列の値を返す（001の呼び出し形）。該当がなければ空文字
+    /// </summary>
+    public string Value(string strValueName, params string[] aryKey)
+    {
+        if (!blnTableMode || rstTarget.FindRecord(aryKey) == null)
+        {
+            return "";
+        }
+        return rstTarget[strValueName].ToString();
+    }
+
+    public void Dispose()
+    {
+        CloseDB();
+    }
+
     /// <summary>
     /// データベースを設定するメソッド
     /// </summary>
@@ -73,6 +118,11 @@ class clsCode
     /// <returns>コードに対応する値</returns>
     public string Value(string strKind, string strCode, string strValueName)
     {
+        // テーブルを指定して作った場合は (値の列, キー1, キー2) の形
+        if (blnTableMode)
+        {
+            return Value(strKind, new string[] { strCode, strValueName });
+        }
         string strRet = "";
         // One array serves every call and is overwritten each time, so a lookup does not keep its
         // key.
@@ -111,5 +161,6 @@ class clsCode
     private clsRecordset rstTarget = new clsRecordset();
     private clsRecordset rstJireiTarget = new clsRecordset();
     private string[] strSeekKey = { "0", "0" };
+    private bool blnTableMode = false;
 
 }

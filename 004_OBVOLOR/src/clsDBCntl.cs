@@ -891,4 +891,39 @@ public class clsDBCntl
         return true;
     }
     #endregion
+
+    #region 001の呼び出し形（clsDatabase）
+    /// <summary>
+    /// テーブル名またはSELECT文のレコードセットを開く（テーブルの主キーで FindRecord できる）
+    /// </summary>
+    public clsRecordset OpenRecordset(string strSource)
+    {
+        clsRecordset rstTarget = new clsRecordset();
+        rstTarget.SetDB(strDBFName);
+        // SELECT文はFROMの次のテーブル、それ以外はテーブル名そのもの
+        System.Text.RegularExpressions.Match mtcFrom = System.Text.RegularExpressions.Regex.Match(strSource, @"^\s*SELECT\b.*?\bFROM\s+\[?([^\s\];]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+        string strTblName = mtcFrom.Success ? mtcFrom.Groups[1].Value : strSource;
+        rstTarget.SetDataTable(strTblName, mtcFrom.Success ? strSource : "SELECT * FROM " + strSource);
+        DataTable dtbKey = DBConn.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys, new object[] { null, null, strTblName });
+        string[] aryKey = dtbKey.Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt32(r["ORDINAL"])).Select(r => r["COLUMN_NAME"].ToString()).ToArray();
+        if (aryKey.Length > 0 && aryKey.All(k => rstTarget.DataTable.Columns.Contains(k)))
+        {
+            rstTarget.SetPrimaryKey(aryKey);
+        }
+        return rstTarget;
+    }
+
+    /// <summary>
+    /// 5引数の形（001）。取り込みは4引数の形と同じく、テーブルを空にしてから行う
+    /// </summary>
+    public bool ImportTable(string strTblName, string strFileName, string strSepCode, bool blnTitle, bool blnDelete)
+    {
+        return ImportTable(strTblName, strFileName, strSepCode, blnTitle);
+    }
+
+    public void Dispose()
+    {
+        CloseDB();
+    }
+    #endregion
 }

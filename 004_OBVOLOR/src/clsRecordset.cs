@@ -339,4 +339,45 @@ internal class clsRecordset
         }
         return false;
     }
+
+    #region 001の呼び出し形
+    /// <summary>
+    /// 列の一覧（名前・型）
+    /// </summary>
+    public DataColumnCollection Fields
+    {
+        get
+        {
+            return dtTarget.Columns;
+        }
+    }
+
+    /// <summary>
+    /// 列番号で値を読み書きする
+    /// </summary>
+    public object this[int intFldIndex]
+    {
+        get
+        {
+            return drCurrent[intFldIndex];
+        }
+        set
+        {
+            this[dtTarget.Columns[intFldIndex].ColumnName] = value;
+        }
+    }
+
+    /// <summary>
+    /// 直前の FindRecord で該当がなかったか
+    /// </summary>
+    public bool NoMatch()
+    {
+        return drCurrent == null;
+    }
+
+    public void Close()
+    {
+        CloseDB();
+    }
+    #endregion
 }

@@ -244,6 +244,10 @@ public partial class uclExTextBox : TextBox
         set { blnOverWrite = value; }
         get { return blnOverWrite; }
     }
+    /// <summary>
+    /// 日付の表示書式（001 の画面が設定する）
+    /// </summary>
+    public string DateFormat { get; set; }
     /// ==================================================================<summary>
     /// EditBackColor
     /// 

@@ -1,6 +1,5 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using ZALNENORDatabaseCntl;
 using System;
 using System.IO;
 using System.Threading;
@@ -119,18 +118,18 @@ namespace ChousaInstaller
             double dblLon = clsCmnFunc.CDbl(await WebView2_GetValue(wbrTarget, "center_lon"));
             double dblLat = clsCmnFunc.CDbl(await WebView2_GetValue(wbrTarget, "center_lat"));
 
-            if (File.Exists(clsGlobalMod.ZALNENORReturnFName))
+            if (File.Exists(clsGlobalMod.OPSReturnFName))
             {
                 // The old file is deleted first so the caller never reads a coordinate from an
                 // earlier run.
-                File.Delete(clsGlobalMod.ZALNENORReturnFName);
+                File.Delete(clsGlobalMod.OPSReturnFName);
             }
 
             //緯度経度取得
             string strSet = string.Format("位置座標X:{0:0.0000000}\r\n位置座標Y:{1:0.0000000}", dblLon, dblLat);
 
             //戻り値ファイルに出力する
-            StreamWriter objSW = new StreamWriter(clsGlobalMod.ZALNENORReturnFName, false, System.Text.Encoding.GetEncoding("shift_jis"));
+            StreamWriter objSW = new StreamWriter(clsGlobalMod.OPSReturnFName, false, System.Text.Encoding.GetEncoding("shift_jis"));
             objSW.Write(strSet);
             objSW.Close();
             objSW.Dispose();

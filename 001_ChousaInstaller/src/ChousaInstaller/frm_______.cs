@@ -1,4 +1,3 @@
-using ZALNENORDatabaseCntl;
 using System;
 using System.Windows.Forms;
 

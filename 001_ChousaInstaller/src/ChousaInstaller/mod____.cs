@@ -1,4 +1,3 @@
-using ZALNENORDatabaseCntl;
 using System.Windows.Forms;
 
 namespace ChousaInstaller

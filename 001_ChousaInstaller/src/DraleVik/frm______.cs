@@ -67,7 +67,7 @@ namespace DraleVik
             // This runs after the constructor, so these labels replace the edition labels set
             // there.
             if (clsGlobalMod.M_起動元 != "宅地") {
-                switch (DraleVik.clsGlobalMod.AppKind) {
+                switch (clsGlobalMod.AppKind) {
                     case "KK":
                         this.optSelKind2.Text = "　　 前年標準地等";       //Y地点特性調書対応
                         break;

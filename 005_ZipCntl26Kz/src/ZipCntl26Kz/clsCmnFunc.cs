@@ -22,6 +22,14 @@ namespace ZipCntl26Kz
         }
 
         /// <summary>
+        /// Overload rounding to an integer.
+        /// </summary>
+        public static string ValueRound(string strValue, RoundMthd Mthd)
+        {
+            return ValueRound(strValue, Mthd, 0, false);
+        }
+
+        /// <summary>
         /// Rounds the decimal text of strValue and returns it as text, or "" when it is not
         /// numeric. intKeta &gt; 0 counts decimals. intKeta &lt; 0 rounds at 10^|intKeta| in the
         /// integer part. blnHeadflag keeps only the first intKeta digits of the integer part.
@@ -641,6 +649,14 @@ namespace ZipCntl26Kz
         }
 
         /// <summary>
+        /// Overload that ensures the trailing backslash.
+        /// </summary>
+        public static string RegulerPath(string strPath)
+        {
+            return RegulerPath(strPath, true);
+        }
+
+        /// <summary>
         /// blnSetFlag true ensures one trailing backslash and false removes it, so "C:\work"
         /// becomes "C:\work\" and back. A root keeps its backslash either way.
         /// </summary>
@@ -745,6 +761,17 @@ namespace ZipCntl26Kz
         {
             frmTarget.Top = ((frmParents.Height - frmTarget.Height) / 2) + frmParents.Top;
             frmTarget.Left = ((frmParents.Width - frmTarget.Width) / 2) + frmParents.Left;
+        }
+
+        /// <summary>
+        /// Centres the form on the start-up window (clsGlobalMod.SetStartUpWindow: the calling
+        /// window's saved bounds, else the screen under the cursor).
+        /// </summary>
+        public static void SetStartUpWindowCenter(Form frmTarget)
+        {
+            Rectangle rctStartUp = global::clsGlobalMod.StartUpRect;
+            frmTarget.Top = ((rctStartUp.Height - frmTarget.Height) / 2) + rctStartUp.Top;
+            frmTarget.Left = ((rctStartUp.Width - frmTarget.Width) / 2) + rctStartUp.Left;
         }
 
         /// <summary>
@@ -956,17 +983,6 @@ namespace ZipCntl26Kz
             fltInchs *= TWIPS_PER_INCH;
             return CLng(ValueRound(fltInchs.ToString(), RoundMthd.Default, 0));
         }
-    }
-
-    /// <summary>
-    /// Default rounds half away from zero, and Down truncates toward zero, because ValueRound works
-    /// on the magnitude.
-    /// </summary>
-    public enum RoundMthd
-    {
-        Default = 0,
-        Up = 1,
-        Down = 2
     }
 
     public enum DateDiffKind

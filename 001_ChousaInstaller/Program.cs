@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms;
+
+namespace ChousaInstaller
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// ChousaInstaller.exe 主DBファイル 実行モード 地図URL [モードの値…]
+        ///   緯度経度取得:   緯度 経度 住所検索済 県名 市区町村名 住所
+        ///   地理院地図切抜: 緯度 経度 緯度経度あり 住所検索済 画像幅mm 画像高mm データ種別 画像ファイル名 県名 市区町村名 住所
+        /// 終了コードは呼び出し元（Access）へのリターンコード（決定 1／閉じる 0）
+        /// </summary>
+        [STAThread]
+        private static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            clsGlobalMod.SetMainDBFName(args[0]);
+            clsGlobalMod.ExecMode = args[1];
+            clsGlobalMod.MapURL = args[2];
+            clsGlobalMod.SetImagePath();
+            clsGlobalMod.共通_運用設定();
+            clsDateConv.SetEraInfo(clsGlobalMod.DataDBFName);
+            clsGlobalMod.MapInfo.SetMapInfo();
+            clsGlobalMod.SetStartUpWindow();
+            switch (clsGlobalMod.ExecMode)
+            {
+                case "緯度経度取得":
+                    _ = mod緯度経度取得.mod緯度経度取得_Open(clsCmnFunc.CDbl(args[3]), clsCmnFunc.CDbl(args[4]), clsCmnFunc.CBln(args[5]), args[6], args[7], args[8]);
+                    break;
+                case "地理院地図切抜":
+                    _ = mod地理院地図切抜.mod地理院地図切抜_Open(clsCmnFunc.CDbl(args[3]), clsCmnFunc.CDbl(args[4]), clsCmnFunc.CBln(args[5]), clsCmnFunc.CBln(args[6]),
+                        clsCmnFunc.CLng(args[7]), clsCmnFunc.CLng(args[8]), clsCmnFunc.CInt(args[9]), args[10], args[11], args[12], args[13]);
+                    break;
+                default:
+                    return clsGlobalMod.ReturnCode;
+            }
+            // 画面は閉じるときに Environment.Exit(ReturnCode) で終わる
+            Application.Run();
+            return clsGlobalMod.ReturnCode;
+        }
+    }
+}
