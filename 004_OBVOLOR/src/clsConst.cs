@@ -18,7 +18,7 @@ static class clsConst
     public const string STR_MAP_BASEURL = "http://maps.example/gisinfo/KZ25Map/";
     public const string STR_TARGET_APPKIND = "KZ";
     
-    public const string STR_BACKUP_HEADER = "OBVOLOR_";
+    public const string STR_BACKUP_HEADER = "PS25_";
 
     static string strMode = "";
     static string strDBName = "";
@@ -284,7 +284,7 @@ static class clsConst
     /// <returns>ファイル名をつないだ文字列</returns>
     public static string DataFileName(string strKind)
     {
-        // For example, kind "設定" gives "OBVOLOR_設定.txt".
+        // For example, kind "設定" gives "PS25_設定.txt".
         return STR_BACKUP_HEADER + strKind + ".txt";
     }
 

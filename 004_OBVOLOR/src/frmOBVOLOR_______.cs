@@ -1,5 +1,6 @@
 using Microsoft.Web.WebView2.Core;
 using System;
+using MelsaLix;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 

@@ -22,5 +22,6 @@ public partial class frmWait : Form
     /// <param name="strMsg">表示メッセージ</param>
     public void SetMessage(string strMsg)
     {
+        lblMsg.Text = strMsg;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using MelsaLix;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -107,9 +108,9 @@ public partial class frm価格検討印刷 : Form
                 // of 139.7671234 becomes 1397671234 after rounding, which keeps seven decimal
                 // places.
                 dblLon = dblLon * (Math.Pow(10, 7));
-                dblLon = clsCommonFunc.CDbl(clsCommonFunc.ValueRound(dblLon.ToString()));
+                dblLon = clsCommonFunc.CDbl(clsCommonFunc.ValueRound(dblLon.ToString(), RoundMthd.Default, 0));
                 dblLat = dblLat * (Math.Pow(10, 7));
-                dblLat = clsCommonFunc.CDbl(clsCommonFunc.ValueRound(dblLat.ToString()));
+                dblLat = clsCommonFunc.CDbl(clsCommonFunc.ValueRound(dblLat.ToString(), RoundMthd.Default, 0));
                 // In 評価地点 mode a transaction point keeps its label in the second pair of
                 // coordinate columns. Every other kind and mode uses the first pair.
                 if (clsConst.Mode() == "評価地点" && strKind == "事")
@@ -914,14 +915,6 @@ public partial class frm価格検討印刷 : Form
         }
         return string.Join("\n", strList.ToArray());
 
-    }
-
-    //SQL文字列リテラル用にシングルクォートをエスケープ
-    private static string SqlText(string value)
-    {
-        // Doubling each single quote keeps a value like O'Hara inside the SQL literal as O''Hara.
-        // A null input stays null, which string.Format then writes as an empty literal ''.
-        return value == null ? null : value.Replace("'", "''");
     }
 
     //SQL数値用に数値でない値を NULL に置き換え

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace OBVOLOR
-{
     public partial class frm検索条件 : System.Windows.Forms.Form
     {
         private void InitializeComponent()
@@ -2719,4 +2717,3 @@ namespace OBVOLOR
             this.ResumeLayout(false);
         }
     }
-}

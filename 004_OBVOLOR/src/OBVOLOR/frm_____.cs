@@ -1,5 +1,3 @@
-namespace OBVOLOR
-{
     using FarPoint.Win.Spread;
     using FarPoint.Win.Spread.Model;
     using System;
@@ -955,4 +953,3 @@ namespace OBVOLOR
             base.ResumeLayout(false);
         }
     }
-}
