@@ -230,7 +230,7 @@ public static class mod地理院地図切抜
         grpTarget.CopyFromScreen(pitLT.X, pitLT.Y, 0, 0, rctArea.Size);
 
 		//地図アトリビュートを追記
-        Image objImg = Image.FromFile(clsCmnFunc.RegulerPath(Path.GetDirectoryName(clsGlobalMod.MainDBFName), true) + "MapAttr.png");
+        Image objImg = Image.FromFile(Path.Combine(Path.GetDirectoryName(clsGlobalMod.MainDBFName), "MapAttr.png"));
         // The 113 by 18 attribution image is scaled the same way and drawn in the bottom-right
         // corner of the crop.
         int intImgW = clsCmnFunc.CInt(clsCmnFunc.ValueRound((113 * clsGlobalMod.TextMagnification).ToString(), RoundMthd.Default, 0));
@@ -952,12 +952,12 @@ public static class mod地理院地図切抜
     public static int Convert_pixel_to_mm(long lngPixel)
     {
         // At 96 DPI, 96 pixels is 25.4 mm, which rounds to 25 mm.
-        return clsCmnFunc.CInt(clsCmnFunc.ValueRound(((clsCmnFunc.CDbl(lngPixel) / clsCmnFunc.CDbl(frmTarget.DeviceDpi)) * 25.4).ToString(), RoundMthd.Default, 0));
+        return clsCmnFunc.CInt(clsCmnFunc.ValueRound(((clsCmnFunc.CDbl(lngPixel) / clsCmnFunc.CDbl(frmTarget.CurrentAutoScaleDimensions.Width)) * 25.4).ToString(), RoundMthd.Default, 0));
     }
 
     public static long Convert_mm_to_pixel(decimal decmm)
     {
         // At 96 DPI, 100 mm is 100 / 0.2646, which is about 378 pixels.
-        return clsCmnFunc.CLng(clsCmnFunc.ValueRound((clsCmnFunc.CDbl(decmm) / (25.4 / clsCmnFunc.CDbl(frmTarget.DeviceDpi))).ToString(), RoundMthd.Default, 0));
+        return clsCmnFunc.CLng(clsCmnFunc.ValueRound((clsCmnFunc.CDbl(decmm) / (25.4 / clsCmnFunc.CDbl(frmTarget.CurrentAutoScaleDimensions.Width))).ToString(), RoundMthd.Default, 0));
     }
 }

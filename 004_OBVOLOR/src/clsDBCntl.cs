@@ -896,7 +896,7 @@ public class clsDBCntl
     /// <summary>
     /// テーブル名またはSELECT文のレコードセットを開く（テーブルの主キーで FindRecord できる）
     /// </summary>
-    public clsRecordset OpenRecordset(string strSource)
+    internal clsRecordset OpenRecordset(string strSource)
     {
         clsRecordset rstTarget = new clsRecordset();
         rstTarget.SetDB(strDBFName);

@@ -1,0 +1,213 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Suite.Tests
+{
+    /// <summary>ChousaInstaller.exe (001): its Main in a child (the windows end the process), on an edition made from the shipped schema.</summary>
+    public class ChousaTests
+    {
+        /// <summary>An edition (chosa25: 地価調査) in a new folder: the four files from schema/*.sql plus the test's rows, and MapAttr.png.</summary>
+        static string MakeEdition(string temp = "")
+        {
+            string dir = Child.NewDir(), schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema");
+            Sql(Path.Combine(dir, "chosa25.accdb"), File.ReadAllText(Path.Combine(schema, "main.sql")));
+            Sql(Path.Combine(dir, "chosa25d.accdb"), File.ReadAllText(Path.Combine(schema, "data.sql"))
+                + "INSERT INTO tbl位置参照情報 (都道府県名, 市区町村名, 大字町丁目名, 街区符号地番, 緯度, 経度, 代表フラグ) VALUES"
+                + " ('東京都', '千代田区', '丸の内一丁目', '1', 35.6812, 139.7671, '0'), ('東京都', '千代田区', '丸の内一丁目', '2', 35.6801, 139.769, '1');");
+            Sql(Path.Combine(dir, "chosa25t.accdb"), File.ReadAllText(Path.Combine(schema, "temp.sql")) + temp);
+            File.Copy(Path.Combine(schema, "MapAttr.png"), Path.Combine(dir, "MapAttr.png"));
+            return dir;
+        }
+
+        static string Sql(string file, string sql)
+        {
+            var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + file + "\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            p.StandardInput.Write(sql);
+            p.StandardInput.Close();
+            string output = p.StandardOutput.ReadToEnd().Trim();
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+            return output;
+        }
+
+        static string MapValue(string dir, string item) => Sql(Path.Combine(dir, "chosa25t.accdb"), "SELECT 値 FROM tblMapValue WHERE 項目名 = '" + item + "';");
+
+        static int Run(string dir, string job) => Child.Run(typeof(ChousaChild).FullName + ", Suite.Tests", job, dir);
+
+        static string[] Seen(string dir) => File.ReadAllLines(Path.Combine(dir, "seen.txt"));
+
+        [Fact]
+        public void Crop_DecideSavesTheOptionsAndWritesTheFramedJpeg()
+        {
+            string dir = MakeEdition();
+            Assert.Equal(1, Run(dir, "CropDecide"));
+            using (var jpg = new Bitmap(Path.Combine(dir, "img", "事例1.jpg")))
+            {
+                // 100 mm × 80 mm at 96 dpi: the frame the page drew, cut out without its blue border
+                Assert.Equal(new Size(378, 302), jpg.Size);
+                Color edge = jpg.GetPixel(0, 150);
+                Assert.False(edge.B > 200 && edge.R < 80 && edge.G < 80, "frame border in the image");
+            }
+            Assert.False(File.Exists(Path.Combine(dir, "img", "事例1_old.jpg")));
+            Assert.Equal("True", MapValue(dir, "縮尺保存"));
+            Assert.Equal("6771", MapValue(dir, "縮尺"));
+            Assert.Equal("139.76", MapValue(dir, "位置座標X"));
+        }
+
+        [Fact]
+        public void Crop_ClosingWithoutDecideExitsZeroAndMarksTheTable()
+        {
+            string dir = MakeEdition();
+            Assert.Equal(0, Run(dir, "CropCancel"));
+            Assert.False(File.Exists(Path.Combine(dir, "img", "事例1.jpg")));
+            Assert.Equal("TRUE", MapValue(dir, "テーブル更新"));
+            Assert.Equal("True", MapValue(dir, "中心表示"));
+        }
+
+        [Fact]
+        public void CoordinatePick_DecideWritesTheCentreToTheReturnFile()
+        {
+            string dir = MakeEdition();
+            Assert.Equal(1, Run(dir, "PickDecide"));
+            Assert.Equal("位置座標X:139.7600000\r\n位置座標Y:35.6800000", File.ReadAllText(Path.Combine(dir, "OpsReturnFile.txt"), Encoding.GetEncoding("shift_jis")));
+        }
+
+        [Fact]
+        public void AddressSearch_RecentresOnTheLotOrGivesTheMessage()
+        {
+            string dir = MakeEdition();
+            Assert.Equal(0, Run(dir, "PickSearch"));
+            // 丸の内１丁目 (the digit becomes a kanji numeral, as the table spells it): its representative point, lot 2
+            Assert.Equal(new[] { "35.6801 139.769", "緯度・経度を取得できませんでした。", "検索する住所を変更してください。" }, Seen(dir));
+        }
+
+        [Fact]
+        public void Zoom_ShowsTheScaleAndThe10000OptionAtLevels15And16Only()
+        {
+            string dir = MakeEdition();
+            Assert.Equal(0, Run(dir, "CropZoom"));
+            Assert.Equal(new[] { "15 13542 True", "14 27084 False" }, Seen(dir));
+        }
+
+        [Fact]
+        public void WindowLayout_SavedOnCloseAndRestoredOnOpen()
+        {
+            string dir = MakeEdition();
+            clsGlobalMod.SetMainDBFName(Path.Combine(dir, "chosa25.accdb"));
+            var closing = new Form { Name = "frmプロット図", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(100, 120, 640, 480) };
+            ChousaInstaller.mod画面配置.mod画面配置_SaveWindowPosition(closing);
+            // twips at 96 dpi: 15 a pixel
+            Assert.Equal("1800|1500|9600|7200|1", Sql(Path.Combine(dir, "chosa25t.accdb"), "SELECT [Top], [Left], Width, Height, SaveFlag FROM tbl画面配置 WHERE 画面名 = 'frmプロット図';"));
+            var opening = new Form { Name = "frmプロット図", StartPosition = FormStartPosition.Manual };
+            ChousaInstaller.mod画面配置.mod画面配置_SetWindowPosition(opening);
+            Assert.Equal(new Rectangle(100, 120, 640, 480), opening.Bounds);
+        }
+    }
+
+    /// <summary>
+    /// The jobs as the child runs them (Suite.Tests.exe Suite.Tests.ChousaChild JOB DIR): ChousaInstaller's Main on the
+    /// edition in DIR, a timer playing the user on the window once it has loaded, what it saw written to DIR/seen.txt.
+    /// </summary>
+    public class ChousaChild
+    {
+        static readonly string Dir = Directory.GetCurrentDirectory();
+        int step;
+
+        static int Main001(params string[] args) =>
+            (int)Assembly.Load("ChousaInstaller").GetType("ChousaInstaller.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+
+        static int Crop() => Main001(Path.Combine(Dir, "chosa25.accdb"), "地理院地図切抜", "http://map.local/", "35.68", "139.76", "True", "True", "100", "80", "1",
+            Path.Combine(Dir, "img", "事例1.jpg"), "東京都", "千代田区", "丸の内１丁目");
+
+        static int Pick() => Main001(Path.Combine(Dir, "chosa25.accdb"), "緯度経度取得", "http://map.local/", "35.68", "139.76", "True", "東京都", "千代田区", "丸の内１丁目");
+
+        /// <summary>Every half second, once the window is up and the page loaded, the next step; a step returns false to be run again.</summary>
+        void Play(params Func<Form, bool>[] steps)
+        {
+            var timer = new Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                Form main = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmBaseForm && f.Visible);
+                if (main == null || step++ < 3) return;
+                timer.Enabled = false;
+                if (steps[0](main)) steps = steps.Skip(1).ToArray();
+                if (steps.Length > 0) timer.Enabled = true;
+            };
+            timer.Enabled = true;
+            AnswerMessages();
+        }
+
+        static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+
+        static void Click(Form f, string name) => Get<Button>(f, name).PerformClick();
+
+        static string Page(Form f, string id) =>
+            Get<Microsoft.Web.WebView2.WinForms.WebView2>(f, "wv2Disp").ExecuteScriptAsync("document.getElementById('" + id + "').value").Result.Trim('"');
+
+        static void Wheel(Form f, int delta) =>
+            typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(f, "wv2Disp"), new object[] { new MouseEventArgs(MouseButtons.None, 0, 200, 200, delta) });
+
+        static void Seen(string line) => File.AppendAllText(Path.Combine(Dir, "seen.txt"), line + "\n");
+
+        public void CropDecide(object sender, EventArgs e)
+        {
+            Directory.CreateDirectory(Path.Combine(Dir, "img"));
+            File.WriteAllText(Path.Combine(Dir, "img", "事例1_old.jpg"), "an earlier crop");
+            Play(f => { Get<CheckBox>(f, "chk縮尺保存").Checked = true; Get<CheckBox>(f, "chk緯度経度更新").Checked = true; Click(f, "btn決定"); return true; });
+            Environment.Exit(Crop());
+        }
+
+        public void CropCancel(object sender, EventArgs e)
+        {
+            Play(f => { Get<CheckBox>(f, "chk中心表示").Checked = true; Click(f, "btnClose"); return true; });
+            Environment.Exit(Crop());
+        }
+
+        public void CropZoom(object sender, EventArgs e)
+        {
+            Func<Form, bool> look = f =>
+            {
+                Seen(Page(f, "currentzoom") + " " + Get<Label>(f, "lbl縮尺").Text + " " + Get<CheckBox>(f, "chk縮尺変更").Visible);
+                return true;
+            };
+            Play(f => { Wheel(f, -120); return true; }, look, f => { Wheel(f, -120); return true; }, look, f => Environment.Exit(0) is object);
+            Environment.Exit(Crop());
+        }
+
+        public void PickDecide(object sender, EventArgs e)
+        {
+            Play(f => { Click(f, "btn決定"); return true; });
+            Environment.Exit(Pick());
+        }
+
+        public void PickSearch(object sender, EventArgs e)
+        {
+            Play(f => { Get<TextBox>(f, "txt検索住所").Text = "丸の内１丁目"; Click(f, "btn検索"); return true; },
+                f => { Seen(Page(f, "center_lat") + " " + Page(f, "center_lon")); return true; },
+                f => { Get<TextBox>(f, "txt検索住所").Text = "霞が関１番"; Click(f, "btn検索"); return true; },
+                f => Environment.Exit(0) is object);
+            Environment.Exit(Pick());
+        }
+
+        /// <summary>Answers the code's message boxes (modal) from a timer: records the text and closes them.</summary>
+        static void AnswerMessages()
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                Seen((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.Close();
+            };
+            timer.Enabled = true;
+        }
+    }
+}
