@@ -12,8 +12,11 @@ public partial class frm価格検討印刷 : Form
     /// <summary>
     /// 地図に描くプロット情報を作る。中心の標準地から±dblAreaDist kmの範囲にある標準地・公示地・基準地・
     /// 事例（選択=TRUE）・任意情報・代/指の地点を、表示項目の設定に従った吹き出しの行、アイコン、
-    /// 吹き出しの位置、表示状態とともに並べる。JSONの形は地図頁の取り決め（/work/coord/PAGE.md の plotinfo）で、
-    /// 「"」の代わりに「'」で書く（呼び出し側で置き換える）。範囲内の事例数と表示した事例数も数える。
+    /// 吹き出しの位置、表示状態とともに並べる。「"」の代わりに「'」で書く（呼び出し側で置き換える）。
+    /// 範囲内の事例数と表示した事例数も数える。地図頁（plotinfo）が読むJSONの形はここだけに書く:
+    /// {"markers":[{"kind":"標|公|基|事|任|代|指","no1":"","no2":"","no3":"","no4":"",
+    ///   "lat":度,"lon":度,"lbllat":度,"lbllon":度（吹き出しの位置）,"icon":"RedCircle.png"（strIconNamesの一つ）,
+    ///   "popup":1|0（吹き出し表示）,"popupid":"吹き出しのID","lines":["吹き出しの行",…]}]}
     /// </summary>
     private string プロット情報作成_相続税(bool blnPrintFlag)
     {
