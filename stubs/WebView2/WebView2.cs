@@ -102,6 +102,7 @@ namespace Microsoft.Web.WebView2.WinForms
             if (store.ContainsKey("lon")) store["center_lon"] = store["lon"];
             if (store.ContainsKey("zoomlv")) store["currentzoom"] = store["zoomlv"];
             CropPageLoad();
+            PlotPageLoad();
             Invalidate();
             if (!IsHandleCreated) CreateHandle();
             BeginInvoke(new Action(() => NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(true))));
@@ -161,6 +162,7 @@ namespace Microsoft.Web.WebView2.WinForms
                             mk.Lines = Array.ConvertAll((object[])d["lines"], o => Convert.ToString(o, Inv));
                             markers.Add(mk);
                         }
+                    PlotPageMarks();
                     break;
                 case "titlechange":
                     title = Get("titlebuf");
@@ -182,6 +184,7 @@ namespace Microsoft.Web.WebView2.WinForms
                     break;
                 default:
                     CropPageClick(id);
+                    PlotPageClick(id);
                     break;
             }
             Invalidate();
@@ -263,6 +266,7 @@ namespace Microsoft.Web.WebView2.WinForms
                         else { g.FillEllipse(b, p.X - 6, p.Y - 6, 12, 12); g.DrawEllipse(Pens.Black, p.X - 6, p.Y - 6, 12, 12); }
                     }
                 }
+                PlotPageDraw(g, w, h);
             }
             if (!string.IsNullOrEmpty(title))
                 using (Font tf = new Font(Font.FontFamily, 20f, FontStyle.Bold, GraphicsUnit.Pixel))
@@ -371,7 +375,7 @@ namespace Microsoft.Web.WebView2.WinForms
                 store["click_lon"] = lon.ToString("0.#########", Inv);
                 store["eventflag"] = "ENTRYMOVE";
             }
-            else
+            else if (Get("eventflag") != "DBLCLICK")
             {
                 store["eventflag"] = "CLICK";
             }

@@ -101,7 +101,7 @@ namespace ChousaInstaller
                     strTarget = @"\賃貸事例";
                     break;
             }
-            return clsGlobalMod.ImagePath + strTarget;
+            return clsGlobalMod.ImagePath + strTarget.Replace('\\', System.IO.Path.DirectorySeparatorChar);
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace ChousaInstaller
                         // Reaches the product database by swapping the image subpath in
                         // strImagePath for the database file name, so this only works while
                         // strImagePath ends in the form set by mod画像管理_管理フォルダ名設定.
-                        strTgtFileName = strImagePath.Replace(@"Image\取引事例宅地", strTgtFileName);
+                        strTgtFileName = strImagePath.Replace(System.IO.Path.Combine("Image", "取引事例宅地"), strTgtFileName);
 
                         if (System.IO.File.Exists(strTgtFileName))
                         {
@@ -398,7 +398,7 @@ namespace ChousaInstaller
 
                 // strImagePath is left as it was when the settings file is missing, so a previous
                 // value or null remains.
-                strImagePath = clsCmnFunc.RegulerPath(strServer, true) + @"Image\取引事例宅地";
+                strImagePath = clsCmnFunc.RegulerPath(strServer, true) + System.IO.Path.Combine("Image", "取引事例宅地");
 
             }
         }

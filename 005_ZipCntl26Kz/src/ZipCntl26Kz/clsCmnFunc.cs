@@ -657,8 +657,8 @@ namespace ZipCntl26Kz
         }
 
         /// <summary>
-        /// blnSetFlag true ensures one trailing backslash and false removes it, so "C:\work"
-        /// becomes "C:\work\" and back. A root keeps its backslash either way.
+        /// blnSetFlag true ensures one trailing separator (a backslash on Windows) and false removes it, so
+        /// "C:\work" becomes "C:\work\" and back. A root keeps its separator either way.
         /// </summary>
         public static string RegulerPath(string strPath, bool blnSetFlag)
         {
@@ -672,7 +672,7 @@ namespace ZipCntl26Kz
             {
                 strRoot += @"\";
             }
-            if (RightString(strPath, 1) == @"\")
+            if (RightString(strPath, 1) == Path.DirectorySeparatorChar.ToString())
             {
                 if (strRoot == strPath) { return (strPath); }
                 if (!blnSetFlag)
@@ -684,7 +684,7 @@ namespace ZipCntl26Kz
             {
                 if (blnSetFlag)
                 {
-                    strReturn += @"\";
+                    strReturn += Path.DirectorySeparatorChar;
                 }
             }
             return strReturn;
