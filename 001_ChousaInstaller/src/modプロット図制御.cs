@@ -30,6 +30,8 @@ public static class modプロット図制御
 	private static frmプロット図 frmTarget;
 	private static WebView2 wbrTarget;
 	private static frmポップアップ表示設定 frmPopup;
+	// ポップアップ項目の設定画面に出した枠（開く前は Visible が読めないので覚えておく）
+	private static List<Control> lstPopupPanels = new List<Control>();
 	private static string[] strMapIDs = new string[] { "STD", "pale", "DJBMO", };
 	private static bool blnRefreshFlag = false;
 	private static bool blnPrintFlag = false;
@@ -558,10 +560,16 @@ public static class modプロット図制御
 		frmPopup = new frmポップアップ表示設定(frmTarget);
 		bool bln賃貸 = clsGlobalMod.M_起動元 == "賃貸";
 		bool bln事例宅地 = clsGlobalMod.AppKind != "KZ" && clsGlobalMod.M_起動元 == "宅地";
-		frmPopup.pnl賃貸設定.Visible = bln賃貸;
-		frmPopup.pnl事例宅地設定.Visible = !bln賃貸 && bln事例宅地;
-		frmPopup.PnlSetting.Visible = !bln賃貸 && !bln事例宅地;
-		frmPopup.pnl標準地設定.Visible = !bln賃貸;
+		lstPopupPanels.Clear();
+		if (bln賃貸) {
+			lstPopupPanels.Add(frmPopup.pnl賃貸設定);
+		} else {
+			lstPopupPanels.Add(bln事例宅地 ? frmPopup.pnl事例宅地設定 : frmPopup.PnlSetting);
+			lstPopupPanels.Add(frmPopup.pnl標準地設定);
+		}
+		foreach (Control pnlItem in new Control[] { frmPopup.PnlSetting, frmPopup.pnl賃貸設定, frmPopup.pnl事例宅地設定, frmPopup.pnl標準地設定 }) {
+			pnlItem.Visible = lstPopupPanels.Contains(pnlItem);
+		}
 		frmPopup.chk取引時点表示.Visible = clsGlobalMod.AppKind == "KZ" || clsGlobalMod.M_起動元 == "林地";
 
 		clsDatabase objDB = new clsDatabase();
@@ -620,10 +628,10 @@ public static class modプロット図制御
 	private static List<CheckBox> modプロット図制御_項目一覧()
 	{
 		List<CheckBox> lstItems = new List<CheckBox>();
-		foreach (Control pnlItem in new Control[] { frmPopup.PnlSetting, frmPopup.pnl賃貸設定, frmPopup.pnl事例宅地設定, frmPopup.pnl標準地設定 }) {
-			if (!pnlItem.Visible) { continue; }
+		foreach (Control pnlItem in lstPopupPanels) {
 			foreach (Control ctlItem in pnlItem.Controls) {
-				if (ctlItem is CheckBox && ctlItem.Visible) {
+				// 取引時点（KZ・林地だけ）のほかは枠のチェックボックスすべて
+				if (ctlItem is CheckBox && (ctlItem != frmPopup.chk取引時点表示 || clsGlobalMod.AppKind == "KZ" || clsGlobalMod.M_起動元 == "林地")) {
 					lstItems.Add((CheckBox)ctlItem);
 				}
 			}

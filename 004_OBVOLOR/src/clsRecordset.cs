@@ -281,7 +281,8 @@ internal class clsRecordset
         }
 
         ret = string.Join(" AND ", lstPKList);
-        ret = " WHERE " + ret;
+        // A table without a primary key (a one-row settings table such as 001's 運用) is updated whole.
+        ret = lstPKList.Count == 0 ? "" : " WHERE " + ret;
 
         return ret;
     }

@@ -13,20 +13,21 @@ namespace Suite.Tests
     /// <summary>ChousaInstaller.exe (001): its Main in a child (the windows end the process), on an edition made from the shipped schema.</summary>
     public class ChousaTests
     {
-        /// <summary>An edition (chosa25: 地価調査) in a new folder: the four files from schema/*.sql plus the test's rows, and MapAttr.png.</summary>
-        static string MakeEdition(string temp = "")
+        /// <summary>An edition (chosa25: 地価調査, or the name given) in a new folder: the files from schema/*.sql plus the test's rows, and MapAttr.png.</summary>
+        internal static string MakeEdition(string temp = "", string master = "", string name = "chosa25")
         {
             string dir = Child.NewDir(), schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema");
-            Sql(Path.Combine(dir, "chosa25.accdb"), File.ReadAllText(Path.Combine(schema, "main.sql")));
-            Sql(Path.Combine(dir, "chosa25d.accdb"), File.ReadAllText(Path.Combine(schema, "data.sql"))
+            Sql(Path.Combine(dir, name + ".accdb"), File.ReadAllText(Path.Combine(schema, "main.sql")));
+            Sql(Path.Combine(dir, name + "m.accdb"), File.ReadAllText(Path.Combine(schema, "master.sql")) + master);
+            Sql(Path.Combine(dir, name + "d.accdb"), File.ReadAllText(Path.Combine(schema, "data.sql"))
                 + "INSERT INTO tbl位置参照情報 (都道府県名, 市区町村名, 大字町丁目名, 街区符号地番, 緯度, 経度, 代表フラグ) VALUES"
                 + " ('東京都', '千代田区', '丸の内一丁目', '1', 35.6812, 139.7671, '0'), ('東京都', '千代田区', '丸の内一丁目', '2', 35.6801, 139.769, '1');");
-            Sql(Path.Combine(dir, "chosa25t.accdb"), File.ReadAllText(Path.Combine(schema, "temp.sql")) + temp);
+            Sql(Path.Combine(dir, name + "t.accdb"), File.ReadAllText(Path.Combine(schema, "temp.sql")) + temp);
             File.Copy(Path.Combine(schema, "MapAttr.png"), Path.Combine(dir, "MapAttr.png"));
             return dir;
         }
 
-        static string Sql(string file, string sql)
+        internal static string Sql(string file, string sql)
         {
             var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + file + "\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             p.StandardInput.Write(sql);
@@ -39,9 +40,9 @@ namespace Suite.Tests
 
         static string MapValue(string dir, string item) => Sql(Path.Combine(dir, "chosa25t.accdb"), "SELECT 値 FROM tblMapValue WHERE 項目名 = '" + item + "';");
 
-        static int Run(string dir, string job) => Child.Run(typeof(ChousaChild).FullName + ", Suite.Tests", job, dir);
+        internal static int Run(string dir, string job, Type child = null) => Child.Run((child ?? typeof(ChousaChild)).FullName + ", Suite.Tests", job, dir);
 
-        static string[] Seen(string dir) => File.ReadAllLines(Path.Combine(dir, "seen.txt"));
+        internal static string[] Seen(string dir) => File.ReadAllLines(Path.Combine(dir, "seen.txt"));
 
         [Fact]
         public void Crop_DecideSavesTheOptionsAndWritesTheFramedJpeg()
@@ -117,10 +118,10 @@ namespace Suite.Tests
     /// </summary>
     public class ChousaChild
     {
-        static readonly string Dir = Directory.GetCurrentDirectory();
+        internal static readonly string Dir = Directory.GetCurrentDirectory();
         int step;
 
-        static int Main001(params string[] args) =>
+        internal static int Main001(params string[] args) =>
             (int)Assembly.Load("ChousaInstaller").GetType("ChousaInstaller.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
 
         static int Crop() => Main001(Path.Combine(Dir, "chosa25.accdb"), "地理院地図切抜", "http://map.local/", "35.68", "139.76", "True", "True", "100", "80", "1",
@@ -129,7 +130,7 @@ namespace Suite.Tests
         static int Pick() => Main001(Path.Combine(Dir, "chosa25.accdb"), "緯度経度取得", "http://map.local/", "35.68", "139.76", "True", "東京都", "千代田区", "丸の内１丁目");
 
         /// <summary>Every half second, once the window is up and the page loaded, the next step; a step returns false to be run again.</summary>
-        void Play(params Func<Form, bool>[] steps)
+        internal void Play(params Func<Form, bool>[] steps)
         {
             var timer = new Timer { Interval = 500 };
             timer.Tick += (s, e) =>
@@ -144,17 +145,17 @@ namespace Suite.Tests
             AnswerMessages();
         }
 
-        static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+        internal static T Get<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
-        static void Click(Form f, string name) => Get<Button>(f, name).PerformClick();
+        internal static void Click(Form f, string name) => Get<Button>(f, name).PerformClick();
 
-        static string Page(Form f, string id) =>
+        internal static string Page(Form f, string id) =>
             Get<Microsoft.Web.WebView2.WinForms.WebView2>(f, "wv2Disp").ExecuteScriptAsync("document.getElementById('" + id + "').value").Result.Trim('"');
 
         static void Wheel(Form f, int delta) =>
             typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(f, "wv2Disp"), new object[] { new MouseEventArgs(MouseButtons.None, 0, 200, 200, delta) });
 
-        static void Seen(string line) => File.AppendAllText(Path.Combine(Dir, "seen.txt"), line + "\n");
+        internal static void Seen(string line) => File.AppendAllText(Path.Combine(Dir, "seen.txt"), line + "\n");
 
         public void CropDecide(object sender, EventArgs e)
         {
@@ -197,7 +198,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Answers the code's message boxes (modal) from a timer: records the text and closes them.</summary>
-        static void AnswerMessages()
+        internal static void AnswerMessages()
         {
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
