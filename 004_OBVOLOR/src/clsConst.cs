@@ -220,7 +220,7 @@ static class clsConst
     /// <summary>
     /// アプリケーションのDBプロパティ
     /// </summary>
-    public static string AppDBName(string strKind,string strDBType)
+    public static string AppDBName(string strKind = STR_TARGET_APPKIND, string strDBType = "")
     {
         string ret = "";
         string dbpostfix="";

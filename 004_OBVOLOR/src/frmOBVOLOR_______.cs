@@ -25,7 +25,7 @@ public partial class frm価格検討印刷 : Form
     private const long LNG_LONUNIT = 110;      //緯度１秒の長さ
     public bool blnTestFlag;
     private bool blnRefreshFlag;
-    private string strDBName;
+    public string strDBName;
     private string[] strMapIDs = { "STD", "pale", "DJBMO" };
     private string[] strIconNames =
     {
@@ -180,6 +180,14 @@ public partial class frm価格検討印刷 : Form
         strBaseNo2 = strNo2;
         strBaseNo3 = strNo3;
         strBaseNo4 = strNo4;
+    }
+    /// <summary>
+    /// CaldaToからの起動。データベースと地図URLを設定し、lat/lngを中心に表示する（親の選択画面・標準地なし）。
+    /// </summary>
+    public frm価格検討印刷(double dblLat, double dblLng, string strDataBaseName, string strURL) : this(null, dblLat, dblLng, 0, "", "", "", "")
+    {
+        clsConst.SetMainDBFName(strDataBaseName);
+        clsConst.SetMapURL(strURL);
     }
     private async void btn再表示_Click(object sender, EventArgs e)
     {
@@ -568,6 +576,11 @@ public partial class frm価格検討印刷 : Form
                 txt横倍率.Text = String.Format("{0:F1}", rstSetting["倍率横"]);
                 chk印刷範囲拡張.Checked = clsCommonFunc.CBln(rstSetting["印刷領域拡張"]);
                 txt範囲.Text = String.Format("{0:0.0}", rstSetting["プロット範囲"]);
+                if (frmSelCenter == null)
+                {
+                    // 選択画面からの範囲がない（CaldaTo）ときは設定のプロット範囲（一辺）の半分
+                    dblAreaDist = clsCommonFunc.CDbl(txt範囲.Text) / 2;
+                }
                 if (clsCommonFunc.CBln(rstSetting["タイトル表示"]))
                 {
                     optタイトル表示.Checked = true;

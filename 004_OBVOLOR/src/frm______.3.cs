@@ -325,10 +325,13 @@ public partial class frm価格検討印刷 : Form
         // this handler.
         rstSetting.CloseDB();
         rstCode.CloseDB();
-        // The center-selection form is shown again when this print form closes.
-        frmSelCenter.Visible = true;
-        frmSelCenter.Focus();
-        frmSelCenter.Refresh();
+        // The center-selection form is shown again when this print form closes (none when started from CaldaTo).
+        if (frmSelCenter != null)
+        {
+            frmSelCenter.Visible = true;
+            frmSelCenter.Focus();
+            frmSelCenter.Refresh();
+        }
     }
 
     //項目設定ボタン

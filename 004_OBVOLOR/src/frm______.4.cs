@@ -926,6 +926,9 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
 
 　　　private void txt範囲_Validated(object sender, System.EventArgs e)
 　　　{
+// 範囲が変わらないときは再表示しない（monoは閉じるときに全部の入力欄を検証するので、再表示中で閉じられなくなる）
+　　　　　　if (this.dblAreaDist == clsCommonFunc.CDbl(this.txt範囲.Text) / 2)
+　　　　　　　　return;
 // The side length is halved to get the distance from the centre to an edge. For example, "3" gives
 // dblAreaDist = 1.5.
 　　　　　　this.dblAreaDist = clsCommonFunc.CDbl(this.txt範囲.Text);

@@ -102,8 +102,10 @@ namespace Microsoft.Web.WebView2.WinForms
             if (store.ContainsKey("lon")) store["center_lon"] = store["lon"];
             if (store.ContainsKey("zoomlv")) store["currentzoom"] = store["zoomlv"];
             Invalidate();
-            if (!IsHandleCreated) CreateHandle();
-            BeginInvoke(new Action(() => NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(true))));
+            // The page takes a moment to load, as a real one does (the form starts waiting for it on another thread after Navigate).
+            Timer load = new Timer { Interval = 200 };
+            load.Tick += (s, e) => { load.Dispose(); NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(true)); };
+            load.Start();
         }
 
         public Task<string> ExecuteScriptAsync(string script)

@@ -18,7 +18,7 @@ namespace Suite.Tests
         static readonly Encoding Sjis = Encoding.GetEncoding("shift_jis");
 
         /// <summary>A new database from the shipped schema and the given rows; the program is pointed at it.</summary>
-        static string NewDb(string rows)
+        internal static string NewDb(string rows)
         {
             string dir = Child.NewDir();
             string schema = Path.GetDirectoryName(typeof(PriceStudyTests).Assembly.Location);
@@ -31,7 +31,7 @@ namespace Suite.Tests
             return db;
         }
 
-        static string Sql(string db, string sql)
+        internal static string Sql(string db, string sql)
         {
             var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + db + "\" \"" + sql + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             string text = p.StandardOutput.ReadToEnd();
@@ -42,9 +42,9 @@ namespace Suite.Tests
         static string Nin(string title, string info) =>
             "INSERT INTO tbl任意情報 VALUES ('" + title + "','" + info + "','','',1397671234,356812345,1,0,0);\n";
 
-        static object F(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
+        internal static object F(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
 
-        static void Call(object o, string handler, object sender = null) =>
+        internal static void Call(object o, string handler, object sender = null) =>
             o.GetType().GetMethod(handler, Any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(o, new[] { sender ?? o, EventArgs.Empty });
 
         static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
@@ -57,7 +57,7 @@ namespace Suite.Tests
         }
 
         /// <summary>Answers each message box the code shows with the given button and keeps its text.</summary>
-        sealed class Answers : IDisposable
+        internal sealed class Answers : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
             readonly Timer timer = new Timer { Interval = 100 };
