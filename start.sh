@@ -1,5 +1,5 @@
 #!/bin/bash
-# Starts one program: bash start.sh <ZipCntl23K|OpsAppInstaller|PriceStudy2024Z> [arguments...]
+# Starts one program: bash start.sh <ZipCntl23K|OpsAppInstaller|PriceStudy2024Z|CaldaTo> [arguments...]
 # Under its own Xvfb when there is no display; the stand-ins of stubs/bin come first on PATH.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
