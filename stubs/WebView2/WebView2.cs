@@ -104,8 +104,10 @@ namespace Microsoft.Web.WebView2.WinForms
             CropPageLoad();
             PlotPageLoad();
             Invalidate();
-            if (!IsHandleCreated) CreateHandle();
-            BeginInvoke(new Action(() => NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(true))));
+            // The page takes a moment to load, as a real one does (the form starts waiting for it on another thread after Navigate).
+            Timer load = new Timer { Interval = 200 };
+            load.Tick += (s, e) => { load.Dispose(); NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(true)); };
+            load.Start();
         }
 
         public Task<string> ExecuteScriptAsync(string script)
