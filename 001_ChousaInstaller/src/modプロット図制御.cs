@@ -43,7 +43,8 @@ public static class modプロット図制御
 
 	#endregion
 
-	private static readonly CountdownEvent condition = new CountdownEvent(1);
+	// 頁の読込み完了。Navigate の前に下ろし、NavigationCompleted で上げる（待つ側が遅れて見ても取りこぼさない）
+	private static readonly ManualResetEventSlim condition = new ManualResetEventSlim(false);
 
 	/// <summary>
 	/// 賃貸事例が旧様式か（位置図のみ、縦長）。Open で呼出し元から受ける
@@ -198,6 +199,7 @@ public static class modプロット図制御
 		// A timestamp is added so each URL is different and the page reloads every time.
 		strUrl += "&dt=" + string.Format("{0:yyyyMMddhhmmss}", DateTime.Now);
 
+		condition.Reset();
 		wv2Target.CoreWebView2.Navigate(strUrl);
 	}
 
@@ -455,11 +457,8 @@ public static class modプロット図制御
 			Console.WriteLine(e.WebErrorStatus);
 		}
 
-		// Signal then Reset re-arms the one-count event so the next WebView2_WaitBusy blocks until
-		// the following NavigationCompleted.
-		condition.Signal();
-		Thread.Sleep(1);
-		condition.Reset();
+		// Stays set until the next Navigate, so WebView2_WaitBusy sees it however late its thread wakes.
+		condition.Set();
 	}
 
 	#endregion
