@@ -347,6 +347,7 @@ public static class mod地理院地図切抜
         // A timestamp is added so each URL is different and the page reloads every time.
         strUrl += "&dt=" + string.Format("{0:yyyyMMddhhmmss}", DateTime.Now);
 
+		condition.Reset();
 		wbrTarget.CoreWebView2.Navigate(strUrl);
 
         await WebView2_WaitBusy();
@@ -477,12 +478,9 @@ public static class mod地理院地図切抜
             Console.WriteLine(e.WebErrorStatus);
         }
 
-        // Signal then Reset re-arms the one-count event so the next WebView2_WaitBusy blocks until
-        // the following NavigationCompleted; the 1 ms sleep gives a waiting thread time to wake
-        // before the event is reset.
-        condition.Signal();
-        Thread.Sleep(1);
-        condition.Reset();
+        // The event stays set until the next navigation resets it (SetNavigate), so a waiter that
+        // wakes late still passes.
+        if (!condition.IsSet) condition.Signal();
     }
 
     private static async Task WebView2_WaitBusy()

@@ -233,6 +233,7 @@ public partial class frm価格検討印刷 : Form
 
         //URLのコンテンツ管理が効かないように新規頁が開くたびにdtを付与する
         strURL = strURL + "&dt=" + String.Format("{0:yyyyMMddhhmmss}", System.DateTime.Now);
+        condition.Reset();
         wv2Disp.CoreWebView2.Navigate(strURL);
     }
     /// <summary>

@@ -742,11 +742,9 @@ public partial class frm価格検討印刷 : Form
             Console.WriteLine(e.WebErrorStatus);
         }
 
-        // Signal, then a short pause, then Reset lets a waiting thread pass once. A waiter that
-        // arrives after the Reset blocks until the next navigation.
-        condition.Signal();
-        System.Threading.Thread.Sleep(1);
-        condition.Reset();
+        // The event stays set until the next navigation resets it (SetNavigate), so a waiter that
+        // wakes late still passes.
+        if (!condition.IsSet) condition.Signal();
     }
 
     private void wbrDisp_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)

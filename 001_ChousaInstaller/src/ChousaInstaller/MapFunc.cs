@@ -173,6 +173,7 @@ namespace ChousaInstaller
             //キャッシュ対策用のダミー
             strUrl += "&dt=" + string.Format("{0:yyyyMMddhhmmss}", DateTime.Now);
 
+            condition.Reset();
             wbrTarget.CoreWebView2.Navigate(strUrl);
             // Blocks until NavigationCompleted signals or 5 seconds pass.
             await WebView2_WaitBusy();
@@ -316,11 +317,9 @@ namespace ChousaInstaller
                 Console.WriteLine(e.WebErrorStatus);
             }
 
-            // Releases the waiter, then resets the count to 1 for the next navigation; the short
-            // sleep gives the waiting thread time to see the signal before the reset.
-            condition.Signal();
-            Thread.Sleep(1);
-            condition.Reset();
+            // The event stays set until the next navigation resets it (SetNavigate), so a waiter
+            // that wakes late still passes.
+            if (!condition.IsSet) condition.Signal();
         }
 
 
