@@ -583,13 +583,19 @@ public static class modプロット図制御
 			objRS.Close();
 			objDB.CloseDB();
 		}
+		modプロット図制御_ポップアップ編集クリア();
+
+		frmPopup.ShowDialog(frmTarget);
+		frmPopup = null;
+	}
+
+	// 設定画面の編集状態を消す（開いた直後と保存の後）
+	private static void modプロット図制御_ポップアップ編集クリア()
+	{
 		frmPopup.PnlSetting.Clear();
 		frmPopup.pnl賃貸設定.Clear();
 		frmPopup.pnl事例宅地設定.Clear();
 		frmPopup.pnl標準地設定.Clear();
-
-		frmPopup.ShowDialog(frmTarget);
-		frmPopup = null;
 	}
 
 	/// <summary>
@@ -615,10 +621,7 @@ public static class modプロット図制御
 		objRS.Close();
 		objDB.CloseDB();
 
-		frmPopup.PnlSetting.Clear();
-		frmPopup.pnl賃貸設定.Clear();
-		frmPopup.pnl事例宅地設定.Clear();
-		frmPopup.pnl標準地設定.Clear();
+		modプロット図制御_ポップアップ編集クリア();
 		modプロット図制御_RefreshView();
 		return true;
 	}
