@@ -83,6 +83,15 @@ namespace Suite.Tests
             return menu;
         }
 
+        // 任意情報の受け渡し画面を開き、取り出し／受け取りのフォルダを入れる
+        static frmデータ受渡 Exchange(frmMainMenu menu, string folderBox, string dir)
+        {
+            Call(menu, "btnデータ受渡_Click");
+            var exchange = Open<frmデータ受渡>();
+            ((TextBox)F(exchange, folderBox)).Text = dir;
+            return exchange;
+        }
+
         [Fact]
         public void MainOpensTheMenuOnTheGivenDatabaseAndEndClosesIt()
         {
@@ -111,9 +120,7 @@ namespace Suite.Tests
             NewDb(Nin("A地点", "駅前") + Nin("B地点", "公園"));
             string dir = Child.NewDir();
             var menu = Menu();
-            Call(menu, "btnデータ受渡_Click");
-            var exchange = Open<frmデータ受渡>();
-            ((TextBox)F(exchange, "txt取り出しフォルダ")).Text = dir;
+            var exchange = Exchange(menu, "txt取り出しフォルダ", dir);
             Call(exchange, "btn取出実行_Click");
             var select = Open<frmデータ受渡選択>();
             Tick(select, 0);
@@ -139,9 +146,7 @@ namespace Suite.Tests
                 "\"タイトル\",\"情報1\",\"情報2\",\"情報3\",\"位置座標Ｘ\",\"位置座標Ｙ\",\"ポップアップ表示\",\"ラベル座標Ｘ\",\"ラベル座標Ｙ\"\r\n" +
                 "\"A地点\",\"新しい情報\",\"\",\"\",1397671234,356812345,1,0,0\r\n\"C地点\",\"学校\",\"\",\"\",1397000000,356000000,0,0,0\r\n", Sjis);
             var menu = Menu();
-            Call(menu, "btnデータ受渡_Click");
-            var exchange = Open<frmデータ受渡>();
-            ((TextBox)F(exchange, "txt受け取りフォルダ")).Text = dir;
+            var exchange = Exchange(menu, "txt受け取りフォルダ", dir);
             Call(exchange, "btn受取実行_Click");
             var select = Open<frmデータ受渡選択>();
             Assert.Equal("重複", Sql(db, "SELECT 重複 FROM tbl価格検討受取データ選択 WHERE 名称 = 'A地点'"));
@@ -206,9 +211,7 @@ namespace Suite.Tests
         {
             NewDb("");
             var menu = Menu();
-            Call(menu, "btnデータ受渡_Click");
-            var exchange = Open<frmデータ受渡>();
-            ((TextBox)F(exchange, "txt受け取りフォルダ")).Text = Child.NewDir();
+            var exchange = Exchange(menu, "txt受け取りフォルダ", Child.NewDir());
             int selects = Application.OpenForms.OfType<frmデータ受渡選択>().Count();
             using (var answers = new Answers(DialogResult.OK))
             {
@@ -225,9 +228,7 @@ namespace Suite.Tests
             NewDb(Nin("A地点", "駅前"));
             string dir = Child.NewDir();
             var menu = Menu();
-            Call(menu, "btnデータ受渡_Click");
-            var exchange = Open<frmデータ受渡>();
-            ((TextBox)F(exchange, "txt取り出しフォルダ")).Text = dir;
+            var exchange = Exchange(menu, "txt取り出しフォルダ", dir);
             Call(exchange, "btn取出実行_Click");
             using (var answers = new Answers(DialogResult.OK))
             {
