@@ -122,22 +122,22 @@ public class clsIconSetting
 			{
 				strJirei[0] = "GreenBox.png";
 			}
-			strJirei[1] = cRs["採用アイコン"].ToString();
-			if (string.Compare(strJirei[1], "") == 0)
+			string str採用 = cRs["採用アイコン"].ToString();
+			if (string.Compare(str採用, "") == 0)
 			{
-				strJirei[1] = "BlueBox.png";
+				str採用 = "BlueBox.png";
 			}
 			for (int i = 1; i <= 5; i++)
 			{
 				// jireia.gif is a legacy set whose letter already sits in the file name, so the
 				// letter is swapped in rather than appended.
-				if (strJirei[1] == "jireia.gif")
+				if (str採用 == "jireia.gif")
 				{
 					strJirei[i] = "jirei" + 記号(i) + ".gif";
 				}
 				else
 				{
-					if (string.Compare(strJirei[1], "") == 0)
+					if (string.Compare(str採用, "") == 0)
 					{
 						strJirei[i] = "BlueBox" + 記号(i) + ".png";
 					}
@@ -145,7 +145,7 @@ public class clsIconSetting
 					{
 						// Inserts the code letter before the extension. For example, at i = 1,
 						// "BlueBox.png" becomes "BlueBoxa.png".
-						strJirei[i] = System.IO.Path.GetFileNameWithoutExtension(strJirei[1]) + str記号[i] + System.IO.Path.GetExtension(strJirei[1]);
+						strJirei[i] = System.IO.Path.GetFileNameWithoutExtension(str採用) + str記号[i] + System.IO.Path.GetExtension(str採用);
 					}
 				}
 			}
