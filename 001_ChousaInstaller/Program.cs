@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using ZipCntl26Kz;
 
@@ -27,6 +28,9 @@ namespace ChousaInstaller
             clsDateConv.SetEraInfo(clsGlobalMod.DataDBFName);
             clsGlobalMod.MapInfo.SetMapInfo();
             clsGlobalMod.SetStartUpWindow();
+            // 画面を開く前に Windows Forms の同期コンテキストを置く（await の後が UI スレッドに戻るように）。非同期の _Open の中で
+            // 最初の画面が置いたものは _Open から戻るときに外れ、Mono の Application.Run() は Windows と違い素のものを置く
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             switch (clsGlobalMod.ExecMode)
             {
                 case "緯度経度取得":
