@@ -148,8 +148,8 @@ public partial class frm地理院地図切抜 : frmBaseForm
 	{
 		if (clsCmnFunc.CBln(await mod地理院地図切抜.mod地理院地図切抜_MapPaste()))
 		{
-			//画面を閉じる
-			Application.Exit();
+			//画面を閉じる（FormClosed の閉じる処理を通す）
+			Close();
 		}
 	}
 	private void btn検索_Click(object sender, EventArgs e)

@@ -81,8 +81,8 @@ namespace DraleVik
             bool 更新Flg = clsCmnFunc.CBln((object)await mod緯度経度取得.mod緯度経度取得_決定());
             if (更新Flg)
             {
-                // A true result from confirming ends the whole application, not only this dialog.
-                Application.Exit();
+                // Closing the dialog ends the whole application (FormClosed → mod緯度経度取得_Close).
+                Close();
             }
 		}
 		
