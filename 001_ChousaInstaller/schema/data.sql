@@ -13,4 +13,4 @@ CREATE TABLE コード事例 (分類 TEXT, コード TEXT, 内容 TEXT, 官報�
 CREATE TABLE コード都道府県 (県コード TEXT PRIMARY KEY, 都道府県名 TEXT);
 CREATE TABLE コード市区町村 (コード TEXT PRIMARY KEY, 市区町村名 TEXT);
 CREATE TABLE tbl位置参照情報 (都道府県名 TEXT, 市区町村名 TEXT, 大字町丁目名 TEXT, 街区符号地番 TEXT, 座標系番号 INTEGER,
-    Ｘ座標 REAL, Ｙ座標 REAL, 緯度 REAL, 経度 REAL, 住居表示フラグ TEXT, 代表フラグ TEXT, 更新前履歴フラグ TEXT, 更新後履歴フラグ TEXT);
+    Ｘ座標 DOUBLE, Ｙ座標 DOUBLE, 緯度 DOUBLE, 経度 DOUBLE, 住居表示フラグ TEXT, 代表フラグ TEXT, 更新前履歴フラグ TEXT, 更新後履歴フラグ TEXT);

@@ -13,9 +13,9 @@ INSERT INTO 図面参照先 VALUES (0, '');
 CREATE TABLE tbl編集対象地点 (標準地番号１ TEXT, 標準地番号２ TEXT, 標準地番号３ INTEGER, 評価員番号 TEXT,
     代表番号１ TEXT, 代表番号２ TEXT, 代表番号３ TEXT, 指定番号１ TEXT, 指定番号２ TEXT, 指定番号３ TEXT,
     範囲東 INTEGER, 範囲西 INTEGER, 範囲南 INTEGER, 範囲北 INTEGER, 鑑定評価額平米 INTEGER, 比準価格 INTEGER, 路線価 INTEGER,
-    個別的要因 REAL, 駅前区分 TEXT,
+    個別的要因 DOUBLE, 駅前区分 TEXT,
     標準地番号 TEXT, 公示番号１ TEXT, 公示番号２ TEXT, 公示番号３ TEXT, 基準番号１ TEXT, 基準番号２ TEXT, 基準番号３ TEXT,
-    標準価格 INTEGER, 鑑定評価額 INTEGER, 標準地格差 REAL, 標準地街路 REAL, 標準地接近 REAL, 標準地環境 REAL, 標準地行政 REAL, 標準地その他 REAL,
+    標準価格 INTEGER, 鑑定評価額 INTEGER, 標準地格差 DOUBLE, 標準地街路 DOUBLE, 標準地接近 DOUBLE, 標準地環境 DOUBLE, 標準地行政 DOUBLE, 標準地その他 DOUBLE,
     採用重複スキップ BOOLEAN, 事例詳細図面表示 BOOLEAN,
     位置座標Ｘ INTEGER, 位置座標Ｙ INTEGER, 代表位置座標Ｘ INTEGER, 代表位置座標Ｙ INTEGER, 指定位置座標Ｘ INTEGER, 指定位置座標Ｙ INTEGER);
 INSERT INTO tbl編集対象地点 (標準地番号１, 標準地番号２, 標準地番号３, 範囲東, 範囲西, 範囲南, 範囲北, 採用重複スキップ, 事例詳細図面表示)
@@ -35,6 +35,6 @@ INSERT INTO tbl地図ポップアップ設定 VALUES (TRUE, TRUE, FALSE, TRUE, F
 CREATE TABLE H_比準取引事例 (公示年 INTEGER, 整理番号１ TEXT, 整理番号２ INTEGER, 県コード TEXT, 市区町村コード TEXT, 採用済 TEXT,
     採用記号 TEXT, 取引時点 TEXT, 固定路線価 INTEGER, 採用標準地番号 TEXT);
 CREATE TABLE tblWK_比準取引事例 (価格時点 INTEGER, カード番号１ TEXT, カード番号２ INTEGER, 区分 TEXT, 採用済 TEXT,
-    採用記号 TEXT, 取引価格 INTEGER, 修正後価格 INTEGER, 地積 REAL, 類型名 TEXT, 取引時点 TEXT);
+    採用記号 TEXT, 取引価格 INTEGER, 修正後価格 INTEGER, 地積 DOUBLE, 類型名 TEXT, 取引時点 TEXT);
 CREATE TABLE tblT_位置参照情報 (都道府県名 TEXT, 市区町村名 TEXT, [大字・町丁目名] TEXT, [街区符号・地番] TEXT, 座標系番号 INTEGER,
-    Ｘ座標 REAL, Ｙ座標 REAL, 緯度 REAL, 経度 REAL, 住居表示フラグ TEXT, 代表フラグ TEXT, 更新前履歴フラグ TEXT, 更新後履歴フラグ TEXT);
+    Ｘ座標 DOUBLE, Ｙ座標 DOUBLE, 緯度 DOUBLE, 経度 DOUBLE, 住居表示フラグ TEXT, 代表フラグ TEXT, 更新前履歴フラグ TEXT, 更新後履歴フラグ TEXT);
