@@ -1,8 +1,9 @@
 // Part of the WebView2 stand-in (WebView2.cs): what 001's map pages add to the agreed page (地理院地図の切り抜き, 座標の取得).
 // The crop page's URL carries cutw/cuth (the print size in pixels), borderwidth, bordercolor and viewzoom. It opens at
 // level 16, answers cutwidth/cutheight and recttop/rectleft/rectright/rectbottom (the frame centred in the view, in page
-// pixels = screen pixels / viewzoom), and draws the frame around that rectangle and a centre mark, so that a screen
-// capture holds them. capture_button hides the frame; showcenter_button / hidecenter_button show / hide the centre mark.
+// pixels = screen pixels / viewzoom), and draws the frame around that rectangle, so that a screen capture holds it.
+// The crop and pick pages show a centre mark (the point a pick returns); a plotted page (plotexec) has none.
+// capture_button hides the frame; showcenter_button / hidecenter_button show / hide the centre mark.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -16,7 +17,8 @@ namespace Microsoft.Web.WebView2.WinForms
         /// <summary> After the query is loaded: the crop frame of a page opened with cutw/cuth. </summary>
         private void CropPageLoad()
         {
-            cropFrame = centerMark = store.ContainsKey("cutw");
+            cropFrame = store.ContainsKey("cutw");
+            centerMark = true;
             if (!cropFrame) return;
             if (!store.ContainsKey("zoomlv")) store["currentzoom"] = "16";
             store["cutwidth"] = Get("cutw");

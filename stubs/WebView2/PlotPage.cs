@@ -29,6 +29,7 @@ namespace Microsoft.Web.WebView2.WinForms
         /// <summary> After plotexec: icons named …a.png … …e.png become the base icon plus the slot letter. </summary>
         private void PlotPageMarks()
         {
+            centerMark = false;
             slotLetters.Clear();
             foreach (Marker mk in markers)
             {

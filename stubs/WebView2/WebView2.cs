@@ -4,7 +4,8 @@
 // store (id -> value), answers the three script shapes the code sends, draws the plotted markers with GDI+ at
 // web-mercator positions, and turns mouse input into the page's eventflag values:
 //   right button down on a marker -> RIGHTCLICK; left button up -> CLICK (ENTRYMOVE in entry mode);
-//   wheel -> ZOOM; in label-move mode left down on a label -> LABELMOVE, drag, left up -> LABELSAVE.
+//   wheel -> ZOOM; in label-move mode left down on a label -> LABELMOVE, drag, left up -> LABELSAVE;
+//   a left-button drag elsewhere pans the map (center_lat/center_lon follow; no CLICK).
 // ShowPrintUI writes the print view as $MAP_PRINT_DIR (default /tmp)/map-print-yyyyMMddHHmmssfff.png and sets PRINTEND.
 using System;
 using System.Collections.Generic;
@@ -63,6 +64,8 @@ namespace Microsoft.Web.WebView2.WinForms
         private bool entryMode, moveMode;
         private Marker dragging;
         private SizeF dragOffset;
+        private Point? panFrom;
+        private bool panned;
 
         public WebView2() { DoubleBuffered = true; ResizeRedraw = true; }
 
@@ -89,6 +92,7 @@ namespace Microsoft.Web.WebView2.WinForms
             title = null;
             entryMode = moveMode = false;
             dragging = null;
+            panFrom = null;
             foreach (string id in PageIds) store[id] = "";
             store["currentzoom"] = "15";
             int q = uri.IndexOf('?');
@@ -345,11 +349,22 @@ namespace Microsoft.Web.WebView2.WinForms
                     store["eventflag"] = "LABELMOVE";
                 }
             }
+            if (e.Button == MouseButtons.Left && dragging == null) { panFrom = e.Location; panned = false; }
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
+            if (panFrom != null && e.Location != panFrom.Value)
+            {
+                double lat, lon;
+                FromScreen(new PointF(Width / 2f + panFrom.Value.X - e.X, Height / 2f + panFrom.Value.Y - e.Y), out lat, out lon);
+                store["center_lat"] = lat.ToString("0.#########", Inv);
+                store["center_lon"] = lon.ToString("0.#########", Inv);
+                panFrom = e.Location;
+                panned = true;
+                Invalidate();
+            }
             if (dragging == null) return;
             FromScreen(PointF.Subtract(e.Location, dragOffset), out dragging.LblLat, out dragging.LblLon);
             Invalidate();
@@ -359,6 +374,8 @@ namespace Microsoft.Web.WebView2.WinForms
         {
             base.OnMouseUp(e);
             if (e.Button != MouseButtons.Left) return;
+            panFrom = null;
+            if (panned) { panned = false; return; }
             if (dragging != null)
             {
                 FromScreen(PointF.Subtract(e.Location, dragOffset), out dragging.LblLat, out dragging.LblLon);
