@@ -280,11 +280,11 @@ public static class mod事例情報表示
             //DIR
             strFName = mod画像管理_図面_DIR(0/*位置図*/, strFile, strFDIR, false);
             // Kept so the enlarge view can reload the same file; it holds "" when no image was
-            // found, and the enlarge view then leaves its picture unchanged.
+            // found, and the enlarge view then shows none.
             strItiImagePath = strFName;//文字列代入（とりあえず）
 
-            // When no image is found, the picture box keeps whatever image an earlier open left in
-            // it, because it is not cleared on this path.
+            //図面のクリア
+            frmInfoTarget.pic位置.Image = null;
             if (strFName != "")
             {
                 //図面を貼る
@@ -298,7 +298,8 @@ public static class mod事例情報表示
             strFName = mod画像管理_図面_DIR(1/*地形図*/, strFile, strFDIR, false);
             strTikeiImagePath = strFName;//文字列代入（とりあえず）
 
-
+            //図面のクリア
+            frmInfoTarget.pic地形.Image = null;
             if (strFName != "")
             {
 
@@ -398,6 +399,9 @@ public static class mod事例情報表示
                 frmInfoTarget.lbl地形図アラート1.Visible = false;
                 frmInfoTarget.lbl位置図アラート2.Visible = false;
                 frmInfoTarget.lbl地形図アラート2.Visible = false;
+                //図面のクリア
+                frmInfoTarget.pic位置.Image = null;
+                frmInfoTarget.pic地形.Image = null;
 
                 //管理用フォルダ作成（既存は何もしない）
                 mod画像管理_管理フォルダ名設定();
@@ -920,6 +924,8 @@ public static class mod事例情報表示
         //ラベル
         frmImageExpand.lblタイトル.Text = frmImageExpand.Text;
         //
+        //図面のクリア
+        frmImageExpand.pic図面.Image = null;
         //図面
         if (bytImageKind == 0)
         {
@@ -1575,8 +1581,8 @@ public static class mod事例情報表示
             strWk = "";
             for (int iCount = 1; iCount <= 3; iCount++)
             {
-                // Side roads 1..3 add their direction, plus the width and a space only when the
-                // width is positive. There is no road kind here, unlike the land version.
+                // Side roads 1..3 add their direction, plus the width when it is positive; each
+                // entry ends with a space. There is no road kind here, unlike the land version.
                 if (rs_a["側道方位" + iCount.ToString()].ToString() != "")
                 {
                     strWk
@@ -1584,8 +1590,9 @@ public static class mod事例情報表示
                     if (CDbl(rs_a["側道幅員" + iCount.ToString()]) > 0)
                     {
                         strWk
-                            = strWk + rs_a["側道幅員" + iCount.ToString()].ToString() + "m ";
+                            = strWk + rs_a["側道幅員" + iCount.ToString()].ToString() + "m";
                     }
+                    strWk = strWk + " ";
                 }
             }
             strMsg
