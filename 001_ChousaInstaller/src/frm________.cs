@@ -41,7 +41,7 @@ public class frm事例図面参照設定 : frmBaseForm
         txt参照フォルダ.Text = objRS["図面参照フォルダ"].ToString();
         if (txt参照フォルダ.Text == "")
         {
-            txt参照フォルダ.Text = @"C:\OPSAPP\OPSKOJI2026";
+            参照ソフト変更();
         }
         // Runs after every programmatic field change so that FormClosing sees only the user's own
         // edits.
@@ -112,10 +112,10 @@ public class frm事例図面参照設定 : frmBaseForm
             }
 
             //指定されたフォルダの中に指定したソフトのＩＤが有るかどうかチェック
-            strPath = "OPSKJ";
-            if (optソフト0.Checked == false) strPath = "CHOSA";
+            strPath = "opskj";
+            if (optソフト0.Checked == false) strPath = "Chosa";
             // For example, the folder C:\OPSAPP\OPSKOJI2026 with "OPS地価公示2026" becomes
-            // ...\OPSKOJI2026\OPSKJ26.accdr.
+            // ...\OPSKOJI2026\opskj26.accdr, the file 保存 and the drawing lookup check.
             strPath = clsCmnFunc.RegulerPath(strFolder, true) + strPath + clsCmnFunc.RightString(strSoft,2) + ".accdr";
             if (System.IO.File.Exists(strPath))
             {
