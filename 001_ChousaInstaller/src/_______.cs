@@ -230,7 +230,7 @@ public static class mod地理院地図切抜
         grpTarget.CopyFromScreen(pitLT.X, pitLT.Y, 0, 0, rctArea.Size);
 
 		//地図アトリビュートを追記
-        Image objImg = Image.FromFile(Path.Combine(Path.GetDirectoryName(clsGlobalMod.MainDBFName), "MapAttr.png"));
+        Image objImg = Image.FromFile(clsCmnFunc.RegulerPath(Path.GetDirectoryName(clsGlobalMod.MainDBFName), true) + "MapAttr.png");
         // The 113 by 18 attribution image is scaled the same way and drawn in the bottom-right
         // corner of the crop.
         int intImgW = clsCmnFunc.CInt(clsCmnFunc.ValueRound((113 * clsGlobalMod.TextMagnification).ToString(), RoundMthd.Default, 0));
@@ -633,6 +633,10 @@ public static class mod地理院地図切抜
 			MessageBox.Show(frmTarget, strMsg, "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
+		//緯度・経度が0（検索結果なし）の場合は地図をそのままにする
+		if (dblLon == 0 || dblLat == 0) {
+			return;
+		}
 
 		string strZoom = await WebView2_GetValue(wbrTarget, "currentzoom");
 		int intZoom = clsCmnFunc.CInt(strZoom);
@@ -701,8 +705,8 @@ public static class mod地理院地図切抜
 				MessageBox.Show(frmTarget, strMsg, "緯度・経度情報の読み込み", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				objRec.Close();
 				objDB.CloseDB();
-				// Returns true while the coordinates stay 0, 0; the user is told to load the data
-				// first.
+				// Returns true with the coordinates 0, 0; the user is told to load the data first,
+				// and the callers leave the map where it was.
 				return true;
 			}
 			objRec.Close();
@@ -711,10 +715,10 @@ public static class mod地理院地図切抜
 			intNameLen = strAza.Length + 1;
 			strBanchi = clsCmnFunc.MidString(strAddress, intNameLen, strAddress.Length - strAza.Length);
             strBanchi = Microsoft.VisualBasic.Strings.StrConv(strBanchi, VbStrConv.Narrow, 0);	//全角をﾜｲﾄﾞ文字と呼ぶ。
-            // The lot number is the leading digits after the district name; with no non-digit
-            // after them it stays 0.
-            for (int i = 0; i < strBanchi.Length; i++) {
-                if (!clsCmnFunc.IsNumeric(strBanchi.Substring(i, 1))) { //-かも知れない。
+            // The lot number is the leading digits after the district name, up to the first
+            // non-digit or the end of the text.
+            for (int i = 0; i <= strBanchi.Length; i++) {
+                if (i == strBanchi.Length || !clsCmnFunc.IsNumeric(strBanchi.Substring(i, 1))) { //-かも知れない。
                     if (i > 0) {
                         lngBanchi = clsCmnFunc.CLng(clsCmnFunc.LeftString(strBanchi, i));
                         break;
