@@ -90,12 +90,7 @@ public static class modプロット図制御
 	/// </summary>
 	public static void modプロット図制御_画面位置設定()
 	{
-		System.Drawing.Rectangle rctStart = clsGlobalMod.StartUpRect;
-		if (rctStart.Width > 0 && rctStart.Height > 0) {
-			frmTarget.StartPosition = FormStartPosition.Manual;
-			frmTarget.Left = rctStart.Left + (rctStart.Width - frmTarget.Width) / 2;
-			frmTarget.Top = rctStart.Top + (rctStart.Height - frmTarget.Height) / 2;
-		}
+		clsCmnFunc.SetStartUpWindowCenter(frmTarget);
 		ChousaInstaller.mod画面配置.mod画面配置_SetWindowPosition(frmTarget);
 	}
 
@@ -697,11 +692,6 @@ public static class modプロット図制御
 				MessageBox.Show("読み込みエラー");
 			}
 		});
-	}
-
-	private static string SqlQuote(string strValue)
-	{
-		return (strValue ?? "").Replace("'", "''");
 	}
 
 	#endregion

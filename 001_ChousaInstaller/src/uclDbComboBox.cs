@@ -503,8 +503,8 @@ public class uclDbComboBox : System.Windows.Forms.ComboBox
     /// </summary>
     public void RefreshList()
     {
-        clsDatabase db = new clsDatabase();
-        clsRecordset rs;
+        OPSDatabaseCntl.clsDatabase db = new OPSDatabaseCntl.clsDatabase();
+        OPSDatabaseCntl.clsRecordset rs;
         System.Data.DataRow drw;
 
         // The selected key is saved first because rebinding to the new table loses the selection.
