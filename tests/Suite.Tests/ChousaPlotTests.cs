@@ -56,17 +56,32 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void CaseDetail_DoubleClickOnACaseMarkShowsItsTextAndDrawings()
+        public void AdoptedSlots_BToEHaveTheirOwnIconsAndTheLegendShowsSlotE()
         {
-            string[] seen = Run(Edition(), "Detail");
-            Assert.Equal(new[] { "番号　　　　　：A1－12", "所在地番　　　：丸の内一丁目1番1", "位置図 True 地形図 False 採用 True" }, seen);
+            // A1-13 adopted as B, A1-15..17 as C, D, E
+            string dir = ChousaTests.MakeEdition(Temp + "UPDATE H_比準取引事例 SET 採用済 = '○', 採用記号 = 'B' WHERE 整理番号２ = 13;"
+                + "INSERT INTO H_比準取引事例 (公示年, 整理番号１, 整理番号２, 県コード, 市区町村コード, 採用済, 採用記号) VALUES"
+                + " (2025, 'A1', 15, '13', '101', '○', 'C'), (2025, 'A1', 16, '13', '101', '○', 'D'), (2025, 'A1', 17, '13', '101', '○', 'E');",
+                Master + "INSERT INTO 取引事例宅地 (公示年, 整理番号１, 整理番号２, 県コード, 市区町村コード, 位置座標Ｘ, 位置座標Ｙ) VALUES (2025, 'A1', 15, '13', '101', 1397620000, 356795000),"
+                + " (2025, 'A1', 16, '13', '101', 1397620000, 356835000), (2025, 'A1', 17, '13', '101', 1397720000, 356835000);"
+                + "INSERT INTO 取引事例宅地Ｓ (公示年, 整理番号１, 整理番号２, 県コード, 市区町村コード) VALUES (2025, 'A1', 15, '13', '101'), (2025, 'A1', 16, '13', '101'), (2025, 'A1', 17, '13', '101');");
+            Assert.Equal(new[] { "標 BlueCircle.png|代 RedCircle.png|事 BlueBoxa.png|事 BlueBoxb.png|事 BlueBoxc.png|事 BlueBoxd.png|事 BlueBoxe.png", "True" }, Run(dir, "Slots"));
         }
 
         [Fact]
-        public void Drawings_OffIsSavedAndADrawingEnlarges()
+        public void CaseDetail_DoubleClickOnACaseMarkShowsItsTextAndDrawingsAndNoneForACaseWithout()
+        {
+            string[] seen = Run(Edition(), "Detail");
+            // A1-12 with its location drawing, then A1-13, which has no drawing
+            Assert.Equal(new[] { "番号　　　　　：A1－12", "所在地番　　　：丸の内一丁目1番1", "位置図 True 地形図 False 採用 True",
+                "番号　　　　　：A1－13", "所在地番　　　：丸の内二丁目3番", "位置図 False 地形図 False 採用 True" }, seen);
+        }
+
+        [Fact]
+        public void Drawings_OffIsSavedAndADrawingEnlargesAndACaseWithoutOneEnlargesNone()
         {
             string dir = Edition();
-            Assert.Equal(new[] { "False", "位置図 True" }, Run(dir, "Drawings"));
+            Assert.Equal(new[] { "False", "位置図 True", "位置図 False" }, Run(dir, "Drawings"));
             Assert.Equal("0", Db(dir, "chosa25t.accdb", "SELECT 事例詳細図面表示 FROM tbl編集対象地点;"));
         }
 
@@ -80,22 +95,25 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void DrawingFolder_KZSettingIsSavedAndTheDrawingsReloaded()
+        public void KZCaseDetail_SideRoadsReadApartAndTheDrawingFolderIsPickedSavedAndReloaded()
         {
-            // KZ (sozoku25): the case R1-7 of 取引事例1; its drawings are in the 公示 product's install (the folder set here)
+            // KZ (sozoku25): the case R1-7 of 取引事例1 (side roads 東 without a width, 北 4 m); its drawings are in the 公示
+            // product's install, picked here; the setting names 地価調査 with no folder
             string dir = ChousaTests.MakeEdition(
-                "UPDATE tbl編集対象地点 SET 標準地番号 = 'S-1', 位置座標Ｘ = 1397671000, 位置座標Ｙ = 356812000;"
+                "UPDATE tbl編集対象地点 SET 標準地番号 = 'S-1', 位置座標Ｘ = 1397671000, 位置座標Ｙ = 356812000; UPDATE 図面参照先 SET 図面対象ソフト = 1;"
                 + "INSERT INTO tblWK_比準取引事例 (価格時点, カード番号１, カード番号２, 区分, 採用済, 取引価格) VALUES (2025, 'R1', 7, '12', '', 3000000);",
-                "INSERT INTO 取引事例1 (価格時点, 区分, カード番号１, カード番号２, 整理番号1, 整理番号2, 県コード, 市区町村コード, 所在地1, 取引価格, 位置座標Ｘ, 位置座標Ｙ)"
-                + " VALUES (2025, '12', 'R1', 7, 'K9', 4, '13', '101', '丸の内', 3000000, 1397671000, 356812000);", "sozoku25");
+                "INSERT INTO 取引事例1 (価格時点, 区分, カード番号１, カード番号２, 整理番号1, 整理番号2, 県コード, 市区町村コード, 所在地1, 取引価格, 位置座標Ｘ, 位置座標Ｙ,"
+                + " 側道方位1, 側道方位2, 側道幅員2) VALUES (2025, '12', 'R1', 7, 'K9', 4, '13', '101', '丸の内', 3000000, 1397671000, 356812000, '1', '4', 4);", "sozoku25");
             string install = Path.Combine(dir, "koji");
             Directory.CreateDirectory(Path.Combine(install, "Image", "取引事例宅地"));
             ChousaTests.Sql(Path.Combine(install, "opskj26.accdr"), "CREATE TABLE Server (モード TEXT, ディレクトリ名 TEXT);");
             using (var bmp = new Bitmap(40, 30)) bmp.Save(Path.Combine(install, "Image", "取引事例宅地", "J2025%K9%4%13101位置.png"));
             string[] seen = Run(dir, "Folder");
-            Assert.StartsWith("設定されている参照先にはOPS地価公示2026がインストールされていないため、図面を表示できません。", seen[0]);
-            Assert.Equal(new[] { "番号　　　　　：R1－7", "True False", "False True" }, seen.Skip(2).ToArray());
-            Assert.Equal("0|" + install, Db(dir, "sozoku25t.accdb", "SELECT 図面対象ソフト, 図面参照フォルダ FROM 図面参照先;"));
+            Assert.StartsWith("設定されている参照先にはOPS地価調査2025がインストールされていないため、図面を表示できません。", seen[0]);
+            // the 地価調査 default folder; the picked folder passes the picker's check (no message) and 保存's
+            Assert.Equal(new[] { "番号　　　　　：R1－7", "接面道路　　　：東 北4m ", @"C:\OPSAPP\OPSCHOSA2025", "True False", "False True" }, seen.Skip(2).ToArray());
+            // (Mono's folder dialog gives the folder back with a closing separator)
+            Assert.Equal("0|" + install, Db(dir, "sozoku25t.accdb", "SELECT 図面対象ソフト, 図面参照フォルダ FROM 図面参照先;").TrimEnd('/'));
         }
 
         [Fact]
@@ -133,6 +151,16 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void WindowLayout_SavedWhenThePlotMapClosesAndRestoredWhenItOpens()
+        {
+            string dir = Edition();
+            Assert.Equal(0, ChousaTests.Run(dir, "Layout", typeof(ChousaPlotChild)));
+            // twips at 96 dpi: 15 a pixel
+            Assert.Equal("1800|1500|13500|10500|1", Db(dir, "chosa25t.accdb", "SELECT [Top], [Left], Width, Height, SaveFlag FROM tbl画面配置 WHERE 画面名 = 'frmプロット図';"));
+            Assert.Equal(new[] { "{X=100,Y=120,Width=900,Height=700}" }, Run(dir, "LayoutBack"));
+        }
+
+        [Fact]
         public void RentalOldLayout_OnlyTheLocationDrawingAndTheMonthlyRate()
         {
             string dir = ChousaTests.MakeEdition(Temp,
@@ -153,14 +181,20 @@ namespace Suite.Tests
 
         static string Icon(string m) => m.Substring(0, 1) + " " + m.Split(new[] { "\"icon\":\"" }, StringSplitOptions.None)[1].Split('"')[0];
 
-        static void Invoke(Control c, string method, EventArgs e) =>
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-
         /// <summary>A double click in the middle of the map: on the site's point, where A1-12 (or the KZ case) lies.</summary>
         static bool DoubleClickCase(Form f)
         {
             Control map = Get<Control>(f, "wv2Disp");
             Invoke(map, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, map.Width / 2, map.Height / 2, 0));
+            return true;
+        }
+
+        /// <summary>A double click on A1-13's mark (where the map page draws that point).</summary>
+        static bool DoubleClickA1_13(Form f)
+        {
+            Control map = Get<Control>(f, "wv2Disp");
+            PointF p = (PointF)map.GetType().GetMethod("ToScreen", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { 35.6795, 139.772, map.Width, map.Height });
+            Invoke(map, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, (int)p.X, (int)p.Y, 0));
             return true;
         }
 
@@ -186,16 +220,23 @@ namespace Suite.Tests
             Environment.Exit(Plot());
         }
 
+        public void Slots(object sender, EventArgs e)
+        {
+            Play(f => { Seen(Markers(f, Icon)); Seen((Get<PictureBox>(f, "imgIcon採用Sub").Image != null).ToString()); return true; }, Exit);
+            Environment.Exit(Plot());
+        }
+
         public void Detail(object sender, EventArgs e)
         {
-            Play(DoubleClickCase, f =>
+            Func<Form, bool> look = f =>
             {
                 Form d = Open("frmプロット図事例詳細");
                 if (d == null) return false;
                 Seen(string.Join("\n", Get<Label>(d, "lbl詳細情報").Text.Split('\n').Take(2)));
                 Seen("位置図 " + (Get<PictureBox>(d, "pic位置").Image != null) + " 地形図 " + (Get<PictureBox>(d, "pic地形").Image != null) + " 採用 " + Get<Button>(d, "btn採用").Visible);
                 return true;
-            }, Exit);
+            };
+            Play(DoubleClickCase, look, DoubleClickA1_13, look, Exit);
             Environment.Exit(Plot());
         }
 
@@ -205,6 +246,8 @@ namespace Suite.Tests
             Play(DoubleClickCase, f => (d = Open("frmプロット図事例詳細")) != null,
                 f => { Invoke(Get<CheckBox>(d, "chk地図表示"), "OnClick", EventArgs.Empty); Seen(Get<Panel>(d, "panel2").Visible.ToString()); return true; },
                 f => { Invoke(Get<PictureBox>(d, "pic位置"), "OnDoubleClick", EventArgs.Empty); return true; },
+                f => { Form x = Open("frmプロット図図面拡大"); Seen(x.Text + " " + (Get<PictureBox>(x, "pic図面").Image != null)); return true; },
+                DoubleClickA1_13, f => { Invoke(Get<PictureBox>(d, "pic位置"), "OnDoubleClick", EventArgs.Empty); return true; },
                 f => { Form x = Open("frmプロット図図面拡大"); Seen(x.Text + " " + (Get<PictureBox>(x, "pic図面").Image != null)); return true; }, Exit);
             Environment.Exit(Plot());
         }
@@ -237,9 +280,15 @@ namespace Suite.Tests
                 f =>
                 {
                     Seen(Get<Label>(d, "lbl詳細情報").Text.Split('\n')[0]);
-                    Seen(Get<Label>(d, "lbl位置図アラート1").Visible + " " + (Get<PictureBox>(d, "pic位置").Image != null));
+                    Seen(Get<Label>(d, "lbl詳細情報").Text.Split('\n').First(l => l.StartsWith("接面道路")).TrimEnd('\r'));
                     Form s = Open("frm事例図面参照設定");
+                    Seen(Get<TextBox>(s, "txt参照フォルダ").Text);
+                    Seen(Get<Label>(d, "lbl位置図アラート1").Visible + " " + (Get<PictureBox>(d, "pic位置").Image != null));
+                    // the 公示 product; its install picked with 参照 (the folder dialog opens on the folder typed and is OK'd)
+                    Get<RadioButton>(s, "optソフト0").Checked = true;
                     Get<TextBox>(s, "txt参照フォルダ").Text = Path.Combine(Dir, "koji");
+                    When("DialogForm", dlg => dlg.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                    Click(s, "btn参照");
                     Click(s, "btnSave");
                     return true;
                 },
@@ -276,7 +325,9 @@ namespace Suite.Tests
         public void Print(object sender, EventArgs e)
         {
             Environment.SetEnvironmentVariable("MAP_PRINT_DIR", Dir);
-            Play(f => { Click(f, "btn印刷"); Seen(Get<Panel>(f, "pnlHeader").Enabled.ToString()); return true; },
+            // 再表示 first: the redraw's awaits come back to the UI thread, so the map's event timer still sees PRINTEND
+            Play(f => { Click(f, "btn再表示"); return true; },
+                f => { if (!((frmプロット図)f).timer1.Enabled) return false; Click(f, "btn印刷"); Seen(Get<Panel>(f, "pnlHeader").Enabled.ToString()); return true; },
                 f => { Seen(Get<Panel>(f, "pnlHeader").Enabled + " " + Directory.GetFiles(Dir, "map-print-*.png").Length); return true; }, Exit);
             Environment.Exit(Plot());
         }
@@ -305,6 +356,18 @@ namespace Suite.Tests
                 return true;
             }, Exit);
             Environment.Exit(Plot("賃貸", "事例選択", "chosa25", "5", "True"));
+        }
+
+        public void Layout(object sender, EventArgs e)
+        {
+            Play(f => { f.SetBounds(100, 120, 900, 700); Click(f, "btnClose"); return true; });
+            Environment.Exit(Plot());
+        }
+
+        public void LayoutBack(object sender, EventArgs e)
+        {
+            Play(f => { Seen(f.Bounds.ToString()); return true; }, Exit);
+            Environment.Exit(Plot());
         }
     }
 }

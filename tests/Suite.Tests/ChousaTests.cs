@@ -21,7 +21,7 @@ namespace Suite.Tests
             Sql(Path.Combine(dir, name + "m.accdb"), File.ReadAllText(Path.Combine(schema, "master.sql")) + master);
             Sql(Path.Combine(dir, name + "d.accdb"), File.ReadAllText(Path.Combine(schema, "data.sql"))
                 + "INSERT INTO tbl位置参照情報 (都道府県名, 市区町村名, 大字町丁目名, 街区符号地番, 緯度, 経度, 代表フラグ) VALUES"
-                + " ('東京都', '千代田区', '丸の内一丁目', '1', 35.6812, 139.7671, '0'), ('東京都', '千代田区', '丸の内一丁目', '2', 35.6801, 139.769, '1');");
+                + " ('東京都', '千代田区', '丸の内一丁目', '1', 35.6812345, 139.7671234, '0'), ('東京都', '千代田区', '丸の内一丁目', '2', 35.6801234, 139.7690123, '1');");
             Sql(Path.Combine(dir, name + "t.accdb"), File.ReadAllText(Path.Combine(schema, "temp.sql")) + temp);
             File.Copy(Path.Combine(schema, "MapAttr.png"), Path.Combine(dir, "MapAttr.png"));
             return dir;
@@ -60,6 +60,8 @@ namespace Suite.Tests
             Assert.Equal("True", MapValue(dir, "縮尺保存"));
             Assert.Equal("6771", MapValue(dir, "縮尺"));
             Assert.Equal("139.76", MapValue(dir, "位置座標X"));
+            // the window's close step ran after 決定
+            Assert.Equal("TRUE", MapValue(dir, "テーブル更新"));
         }
 
         [Fact]
@@ -73,11 +75,12 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void CoordinatePick_DecideWritesTheCentreToTheReturnFile()
+        public void CoordinatePick_DragMovesTheMapAndDecideWritesTheCentreToTheReturnFile()
         {
             string dir = MakeEdition();
             Assert.Equal(1, Run(dir, "PickDecide"));
-            Assert.Equal("位置座標X:139.7600000\r\n位置座標Y:35.6800000", File.ReadAllText(Path.Combine(dir, "OpsReturnFile.txt"), Encoding.GetEncoding("shift_jis")));
+            // dragged 256 px to the left at level 15: 360 / 2^15 degrees east
+            Assert.Equal("位置座標X:139.7709863\r\n位置座標Y:35.6800000", File.ReadAllText(Path.Combine(dir, "OpsReturnFile.txt"), Encoding.GetEncoding("shift_jis")));
         }
 
         [Fact]
@@ -85,8 +88,18 @@ namespace Suite.Tests
         {
             string dir = MakeEdition();
             Assert.Equal(0, Run(dir, "PickSearch"));
-            // 丸の内１丁目 (the digit becomes a kanji numeral, as the table spells it): its representative point, lot 2
-            Assert.Equal(new[] { "35.6801 139.769", "緯度・経度を取得できませんでした。", "検索する住所を変更してください。" }, Seen(dir));
+            // 丸の内１丁目１ (the digit becomes a kanji numeral, as the table spells it): lot 1, the lot number ending the text;
+            // 丸の内１丁目: its representative point, lot 2; both to the table's 7 decimals
+            Assert.Equal(new[] { "35.6812345 139.7671234", "35.6801234 139.7690123", "緯度・経度を取得できませんでした。", "検索する住所を変更してください。" }, Seen(dir));
+        }
+
+        [Fact]
+        public void CropSearch_APrefectureWithoutRowsGivesTheMessageAndLeavesTheMap()
+        {
+            string dir = MakeEdition();
+            Assert.Equal(0, Run(dir, "CropSearch"));
+            Assert.Equal(new[] { "大阪府の緯度・経度の情報が存在しません。", "", "一度本画面を閉じた後、再度［地理院地図の切り抜き］ボタンをクリックした際のメッセージから緯度・経度の情報を読み込んでください。",
+                "35.68 139.76" }, Seen(dir));
         }
 
         [Fact]
@@ -95,20 +108,6 @@ namespace Suite.Tests
             string dir = MakeEdition();
             Assert.Equal(0, Run(dir, "CropZoom"));
             Assert.Equal(new[] { "15 13542 True", "14 27084 False" }, Seen(dir));
-        }
-
-        [Fact]
-        public void WindowLayout_SavedOnCloseAndRestoredOnOpen()
-        {
-            string dir = MakeEdition();
-            clsGlobalMod.SetMainDBFName(Path.Combine(dir, "chosa25.accdb"));
-            var closing = new Form { Name = "frmプロット図", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(100, 120, 640, 480) };
-            ChousaInstaller.mod画面配置.mod画面配置_SaveWindowPosition(closing);
-            // twips at 96 dpi: 15 a pixel
-            Assert.Equal("1800|1500|9600|7200|1", Sql(Path.Combine(dir, "chosa25t.accdb"), "SELECT [Top], [Left], Width, Height, SaveFlag FROM tbl画面配置 WHERE 画面名 = 'frmプロット図';"));
-            var opening = new Form { Name = "frmプロット図", StartPosition = FormStartPosition.Manual };
-            ChousaInstaller.mod画面配置.mod画面配置_SetWindowPosition(opening);
-            Assert.Equal(new Rectangle(100, 120, 640, 480), opening.Bounds);
         }
     }
 
@@ -124,8 +123,8 @@ namespace Suite.Tests
         internal static int Main001(params string[] args) =>
             (int)Assembly.Load("ChousaInstaller").GetType("ChousaInstaller.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
 
-        static int Crop() => Main001(Path.Combine(Dir, "chosa25.accdb"), "地理院地図切抜", "http://map.local/", "35.68", "139.76", "True", "True", "100", "80", "1",
-            Path.Combine(Dir, "img", "事例1.jpg"), "東京都", "千代田区", "丸の内１丁目");
+        static int Crop(string pref = "東京都") => Main001(Path.Combine(Dir, "chosa25.accdb"), "地理院地図切抜", "http://map.local/", "35.68", "139.76", "True", "True", "100", "80", "1",
+            Path.Combine(Dir, "img", "事例1.jpg"), pref, "千代田区", "丸の内１丁目");
 
         static int Pick() => Main001(Path.Combine(Dir, "chosa25.accdb"), "緯度経度取得", "http://map.local/", "35.68", "139.76", "True", "東京都", "千代田区", "丸の内１丁目");
 
@@ -152,8 +151,10 @@ namespace Suite.Tests
         internal static string Page(Form f, string id) =>
             Get<Microsoft.Web.WebView2.WinForms.WebView2>(f, "wv2Disp").ExecuteScriptAsync("document.getElementById('" + id + "').value").Result.Trim('"');
 
-        static void Wheel(Form f, int delta) =>
-            typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(f, "wv2Disp"), new object[] { new MouseEventArgs(MouseButtons.None, 0, 200, 200, delta) });
+        internal static void Invoke(Control c, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+
+        static void Wheel(Form f, int delta) => Invoke(Get<Control>(f, "wv2Disp"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 200, 200, delta));
 
         internal static void Seen(string line) => File.AppendAllText(Path.Combine(Dir, "seen.txt"), line + "\n");
 
@@ -184,17 +185,33 @@ namespace Suite.Tests
 
         public void PickDecide(object sender, EventArgs e)
         {
-            Play(f => { Click(f, "btn決定"); return true; });
+            Play(f =>
+            {
+                Control map = Get<Control>(f, "wv2Disp");
+                Invoke(map, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 300, 200, 0));
+                Invoke(map, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 44, 200, 0));
+                Invoke(map, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 44, 200, 0));
+                Click(f, "btn決定");
+                return true;
+            });
             Environment.Exit(Pick());
         }
 
         public void PickSearch(object sender, EventArgs e)
         {
-            Play(f => { Get<TextBox>(f, "txt検索住所").Text = "丸の内１丁目"; Click(f, "btn検索"); return true; },
-                f => { Seen(Page(f, "center_lat") + " " + Page(f, "center_lon")); return true; },
+            Func<Form, bool> look = f => { Seen(Page(f, "center_lat") + " " + Page(f, "center_lon")); return true; };
+            Play(f => { Get<TextBox>(f, "txt検索住所").Text = "丸の内１丁目１"; Click(f, "btn検索"); return true; }, look,
+                f => { Get<TextBox>(f, "txt検索住所").Text = "丸の内１丁目"; Click(f, "btn検索"); return true; }, look,
                 f => { Get<TextBox>(f, "txt検索住所").Text = "霞が関１番"; Click(f, "btn検索"); return true; },
                 f => Environment.Exit(0) is object);
             Environment.Exit(Pick());
+        }
+
+        public void CropSearch(object sender, EventArgs e)
+        {
+            Play(f => { Get<TextBox>(f, "txt検索住所").Text = "梅田１丁目"; Click(f, "btn検索"); return true; },
+                f => { Seen(Page(f, "center_lat") + " " + Page(f, "center_lon")); return true; }, f => Environment.Exit(0) is object);
+            Environment.Exit(Crop("大阪府"));
         }
 
         /// <summary>Answers the code's message boxes (modal) from a timer: records the text and closes them.</summary>
