@@ -2,7 +2,7 @@
 # Installs what is missing (run as root), builds every project and runs the tests under Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
-pkgs="mono-devel xvfb xauth fonts-ipafont-gothic fonts-ipafont-mincho 7zip libmono-sqlite4.0-cil sqlite3 gcc libgdiplus"
+pkgs="mono-devel xvfb xauth openbox x11-utils fonts-ipafont-gothic fonts-ipafont-mincho 7zip libmono-sqlite4.0-cil sqlite3 gcc libgdiplus"
 missing=$(for p in $pkgs; do dpkg-query -W -f='${Status}\n' "$p" 2>/dev/null | grep -q 'install ok installed' || echo "$p"; done)
 if [ -n "$missing" ]; then
     apt-get update -q

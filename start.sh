@@ -1,12 +1,14 @@
 #!/bin/bash
 # Starts one program: bash start.sh <ZipCntl23K|OpsAppInstaller|PriceStudy2024Z|CaldaTo|ChousaInstaller> [arguments...]
-# Under its own Xvfb when there is no display; the stand-ins of stubs/bin come first on PATH.
+# Under its own Xvfb when there is no display, with openbox as its window manager (Mono raises Form.Activated only for
+# a window the manager makes active, and fits Maximized windows to the screen only under one); the stand-ins of
+# stubs/bin come first on PATH.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 name="$1"; shift
 exe=$(ls "$here"/*/bin/Debug/net48/"$name".exe | head -n 1)
 export MONO_IOMAP=all FONTCONFIG_FILE="$here/fonts.conf" PATH="$here/stubs/bin:/opt/pwsh:$PATH"
 if [ -z "${DISPLAY:-}" ]; then
-    exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe" "$@"
+    exec xvfb-run -a -s "-screen 0 1920x1080x24" sh -c 'openbox >/dev/null 2>&1 & until xprop -root _NET_SUPPORTING_WM_CHECK | grep -q "window id"; do sleep 0.1; done; exec mono "$@"' sh "$exe" "$@"
 fi
 exec mono "$exe" "$@"

@@ -395,7 +395,8 @@ public partial class frm価格検討印刷選択 : Form
                 cmb選択標準地.DataBaseName = clsConst.MainDBFName();
                 cmb選択標準地.RecordSource = (strSQL);
                 cmb選択標準地.RefreshList();
-                cmb選択標準地.Text = "";
+                // 選択も外す（Text = "" だけではMonoで最初の項目が選ばれたまま残り、選び直しても表示されない）
+                cmb選択標準地.SelectedIndex = -1;
 
             }
         }
