@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 // DB操作管理クラス
@@ -218,12 +219,17 @@ public class clsDBCntl
     /// </summary>
     /// <param name="strTblName">仮テーブル名</param>
     /// <param name="strSQL">操作文</param>
+    /// <param name="aryValues">操作文の ? に順に渡す値</param>
     /// <returns>テーブル</returns>
     /// <remarks>2011/07/03　作成</remarks>
-    public DataTable SetDataTable(string strTblName, string strSQL)
+    public DataTable SetDataTable(string strTblName, string strSQL, params object[] aryValues)
     {
         // DBConn must already be open. This method does not open it.
         DBCmd = new OleDbCommand(strSQL, DBConn);
+        foreach (object objValue in aryValues)
+        {
+            DBCmd.Parameters.AddWithValue("?", objValue);
+        }
         dbaTarget = new OleDbDataAdapter(DBCmd);                        // OLE DB DataAdapter コレクション作成
 
         // The command builder generates the INSERT, UPDATE and DELETE statements that Update uses
@@ -901,12 +907,29 @@ public class clsDBCntl
         clsRecordset rstTarget = new clsRecordset();
         rstTarget.SetDB(strDBFName);
         // SELECT文はFROMの次のテーブル、それ以外はテーブル名そのもの
-        System.Text.RegularExpressions.Match mtcFrom = System.Text.RegularExpressions.Regex.Match(strSource, @"^\s*SELECT\b.*?\bFROM\s+\[?([^\s\];]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
-        string strTblName = mtcFrom.Success ? mtcFrom.Groups[1].Value : strSource;
-        rstTarget.SetDataTable(strTblName, mtcFrom.Success ? strSource : "SELECT * FROM " + strSource);
+        string strTblName = strSource;
+        string strSQL = "SELECT * FROM " + strSource;
+        Match mtcFrom = Regex.Match(strSource, @"^\s*SELECT\b.*?\bFROM\s+\[?([^\s\];]+)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        if (mtcFrom.Success)
+        {
+            strTblName = mtcFrom.Groups[1].Value;
+            strSQL = strSource;
+        }
+        rstTarget.SetDataTable(strTblName, strSQL);
+
+        // 主キーの列をORDINAL（1から）の順に並べ、すべて結果にあるときだけ設定する
         DataTable dtbKey = DBConn.GetOleDbSchemaTable(OleDbSchemaGuid.Primary_Keys, new object[] { null, null, strTblName });
-        string[] aryKey = dtbKey.Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt32(r["ORDINAL"])).Select(r => r["COLUMN_NAME"].ToString()).ToArray();
-        if (aryKey.Length > 0 && aryKey.All(k => rstTarget.DataTable.Columns.Contains(k)))
+        string[] aryKey = new string[dtbKey.Rows.Count];
+        bool blnKey = aryKey.Length > 0;
+        foreach (DataRow drKey in dtbKey.Rows)
+        {
+            aryKey[Convert.ToInt32(drKey["ORDINAL"]) - 1] = drKey["COLUMN_NAME"].ToString();
+            if (!rstTarget.DataTable.Columns.Contains(drKey["COLUMN_NAME"].ToString()))
+            {
+                blnKey = false;
+            }
+        }
+        if (blnKey)
         {
             rstTarget.SetPrimaryKey(aryKey);
         }

@@ -115,13 +115,13 @@ internal class clsRecordset
 
     /// <summary>
     /// Starts on the first row, or with no current row when the table is empty. Returns null when
-    /// the database does not open.
+    /// the database does not open. aryValues go to the ? of strSQL in order.
     /// </summary>
-    public DataTable SetDataTable(string strTblName, string strSQL)
+    public DataTable SetDataTable(string strTblName, string strSQL, params object[] aryValues)
     {
         if (dbsTarget.OpenDB())
         {
-            dtTarget = dbsTarget.SetDataTable(strTblName, strSQL);
+            dtTarget = dbsTarget.SetDataTable(strTblName, strSQL, aryValues);
             strTableName = strTblName;
             if (this.Count > 0)
             {

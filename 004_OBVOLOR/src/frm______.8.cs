@@ -35,8 +35,11 @@ public partial class frm価格検討印刷 : Form
         long lngAreaWLat = LNG_LATUNIT * clsCommonFunc.CLng(dblAreaDist * 1000);
         long lngCenterX = clsCommonFunc.CLng(clsCommonFunc.ValueRound((dblCenterLon * Math.Pow(10, 7)).ToString(), RoundMthd.Default, 0));
         long lngCenterY = clsCommonFunc.CLng(clsCommonFunc.ValueRound((dblCenterLat * Math.Pow(10, 7)).ToString(), RoundMthd.Default, 0));
-        string strArea = " {1}位置座標X >= {0} AND {1}位置座標X <= {2} AND {1}位置座標Y >= {3} AND {1}位置座標Y <= {4}";
-        Func<string, string> 範囲 = strAlias => string.Format(strArea, lngCenterX - lngAreaWLon, strAlias, lngCenterX + lngAreaWLon, lngCenterY - lngAreaWLat, lngCenterY + lngAreaWLat);
+        long lngMinX = lngCenterX - lngAreaWLon, lngMaxX = lngCenterX + lngAreaWLon;
+        long lngMinY = lngCenterY - lngAreaWLat, lngMaxY = lngCenterY + lngAreaWLat;
+        // 範囲の値はパラメータで、lngMinX, lngMaxX, lngMinY, lngMaxY の順に渡す
+        string strArea = " {0}位置座標X >= ? AND {0}位置座標X <= ? AND {0}位置座標Y >= ? AND {0}位置座標Y <= ?";
+        Func<string, string> 範囲 = strAlias => string.Format(strArea, strAlias);
 
         if (!rstData.SetDB(strDBName))
         {
@@ -46,8 +49,8 @@ public partial class frm価格検討印刷 : Form
         // 標準地
         strSQL = "SELECT 標準地.*, 価格.本年価格, 価格.前年価格, 価格.前年比 FROM 価格一覧表 AS 価格 INNER JOIN 標準地";
         strSQL += " ON (価格.価格時点 = 標準地.価格時点) AND (価格.標準地番号 = 標準地.標準地番号)";
-        strSQL += string.Format(" WHERE 標準地.価格時点 = {0} AND", clsConst.DataYear()) + 範囲("標準地.");
-        if (rstData.SetDataTable("標準地データ", strSQL) != null)
+        strSQL += " WHERE 標準地.価格時点 = ? AND" + 範囲("標準地.");
+        if (rstData.SetDataTable("標準地データ", strSQL, clsConst.DataYear(), lngMinX, lngMaxX, lngMinY, lngMaxY) != null)
         {
             for (rstData.MoveFirst(); !rstData.EOF(); rstData.MoveNext())
             {
@@ -72,7 +75,7 @@ public partial class frm価格検討印刷 : Form
 
         // 公示地・基準地
         strSQL = "SELECT * FROM 公基カード WHERE" + 範囲("");
-        if (rstData.SetDataTable("公基データ", strSQL) != null)
+        if (rstData.SetDataTable("公基データ", strSQL, lngMinX, lngMaxX, lngMinY, lngMaxY) != null)
         {
             for (rstData.MoveFirst(); !rstData.EOF(); rstData.MoveNext())
             {
@@ -96,7 +99,7 @@ public partial class frm価格検討印刷 : Form
 
         // 事例（範囲内の件数と、選択された事例の件数を数える）
         strSQL = "SELECT * FROM tbl価格検討印刷選択 WHERE" + 範囲("");
-        if (rstData.SetDataTable("事例データ", strSQL) != null)
+        if (rstData.SetDataTable("事例データ", strSQL, lngMinX, lngMaxX, lngMinY, lngMaxY) != null)
         {
             lngAreaCount = rstData.Count;
             for (rstData.MoveFirst(); !rstData.EOF(); rstData.MoveNext())
@@ -133,7 +136,7 @@ public partial class frm価格検討印刷 : Form
 
         // 任意情報（タイトルと情報1～3）
         strSQL = "SELECT * FROM tbl任意情報 WHERE" + 範囲("");
-        if (rstData.SetDataTable("任意情報", strSQL) != null)
+        if (rstData.SetDataTable("任意情報", strSQL, lngMinX, lngMaxX, lngMinY, lngMaxY) != null)
         {
             for (rstData.MoveFirst(); !rstData.EOF(); rstData.MoveNext())
             {
@@ -154,7 +157,7 @@ public partial class frm価格検討印刷 : Form
         foreach (string strTable in new string[] { "tbl比準連結公示地", "tbl比準連結基準地" })
         {
             strKind = (strTable == "tbl比準連結公示地") ? "代" : "指";
-            if (rstData.SetDataTable(strTable, "SELECT * FROM " + strTable + " WHERE" + 範囲("")) != null)
+            if (rstData.SetDataTable(strTable, "SELECT * FROM " + strTable + " WHERE" + 範囲(""), lngMinX, lngMaxX, lngMinY, lngMaxY) != null)
             {
                 for (rstData.MoveFirst(); !rstData.EOF(); rstData.MoveNext())
                 {

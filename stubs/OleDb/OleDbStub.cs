@@ -54,7 +54,7 @@ namespace System.Data.OleDb
                 if (!files.Contains(file))
                 {
                     files.Add(file);
-                    Exec("ATTACH DATABASE '" + file.Replace("'", "''") + "' AS link" + files.Count);
+                    Exec("ATTACH DATABASE ? AS link" + files.Count, file);
                 }
                 if (Fold(l[0]) != Fold(l[2]))
                     Exec("CREATE TEMP VIEW [" + l[0] + "] AS SELECT * FROM link" + (files.IndexOf(file) + 1) + ".[" + l[2] + "]");
@@ -94,9 +94,13 @@ namespace System.Data.OleDb
 
         static string Name(string tok) => tok.StartsWith("[") ? tok.Substring(1, tok.Length - 2) : tok;
 
-        void Exec(string sql)
+        void Exec(string sql, params object[] values)
         {
-            using (var c = new SqliteCommand(sql, Inner)) c.ExecuteNonQuery();
+            using (var c = new SqliteCommand(sql, Inner))
+            {
+                foreach (var v in values) c.Parameters.Add(new SqliteParameter { Value = v });
+                c.ExecuteNonQuery();
+            }
         }
 
         List<string[]> Query(string sql)
