@@ -499,6 +499,7 @@ CREATE TABLE [価格一覧表] (
     PRIMARY KEY ([価格時点], [標準地番号])
 );
 CREATE TABLE [公基カード] (
+    [価格時点] INT,
     [区分] TEXT,
     [番号１] TEXT,
     [番号２] TEXT,
@@ -548,6 +549,54 @@ CREATE TABLE [tbl比準連結基準地] (
     [ラベル座標Ｘ] INT,
     [ラベル座標Ｙ] INT,
     PRIMARY KEY ([番号１], [番号２], [番号３])
+);
+
+-- Read for a 代/指 point without a 価格 (要因データ価格取得, Get評価員番号).
+CREATE TABLE [前年標準地] (
+    [前年標準地番号１] TEXT,
+    [前年標準地番号２] TEXT,
+    [前年標準地番号３] INT,
+    [前年代表標準地等の価格] INT,
+    PRIMARY KEY ([前年標準地番号１], [前年標準地番号２], [前年標準地番号３])
+);
+CREATE TABLE [指定基準地] (
+    [前年標準地番号１] TEXT,
+    [前年標準地番号２] TEXT,
+    [前年標準地番号３] INT,
+    [前年代表標準地等の価格] INT,
+    PRIMARY KEY ([前年標準地番号１], [前年標準地番号２], [前年標準地番号３])
+);
+CREATE TABLE [宅地１２] (
+    [価格時点] INT,
+    [標準地番号１] TEXT,
+    [標準地番号２] TEXT,
+    [標準地番号３] INT,
+    [評価員番号] TEXT,
+    [前年標準地番号１] TEXT,
+    [前年標準地番号２] TEXT,
+    [前年標準地番号３] INT,
+    [前年代表標準地等の価格] INT,
+    PRIMARY KEY ([価格時点], [標準地番号１], [標準地番号２], [標準地番号３], [評価員番号])
+);
+CREATE TABLE [宅地９９] (
+    [価格時点] INT,
+    [標準地番号１] TEXT,
+    [標準地番号２] TEXT,
+    [標準地番号３] INT,
+    [評価員番号] TEXT,
+    [指定基準地番号１] TEXT,
+    [指定基準地番号２] TEXT,
+    [指定基準地番号３] INT,
+    [指定基準地価格] INT,
+    PRIMARY KEY ([価格時点], [標準地番号１], [標準地番号２], [標準地番号３], [評価員番号])
+);
+CREATE TABLE [宅地１１１] (
+    [価格時点] INT,
+    [標準地番号１] TEXT,
+    [標準地番号２] TEXT,
+    [標準地番号３] INT,
+    [評価員番号] TEXT,
+    PRIMARY KEY ([価格時点], [標準地番号１], [標準地番号２], [標準地番号３], [評価員番号])
 );
 
 -- Display items and icons of the map (icons are enumIcon numbers).

@@ -25,7 +25,7 @@ public partial class frm価格検討印刷 : Form
     private const long LNG_LONUNIT = 110;      //緯度１秒の長さ
     public bool blnTestFlag;
     private bool blnRefreshFlag;
-    public string strDBName;
+    private string strDBName;
     private string[] strMapIDs = { "STD", "pale", "DJBMO" };
     private string[] strIconNames =
     {

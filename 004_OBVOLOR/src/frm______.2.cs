@@ -36,7 +36,7 @@ public partial class frm任意情報登録 : Form
     string[] aryKey = new string[] { "タイトル" };
     /// <summary>
     /// This single seek slot is shared. Load sets it to the original title, the duplicate check
-    /// sets it to the new one, and the edit path sets it back before the row is read again.
+    /// sets it to the new one, and the edit path and delete set it back before the row is read again.
     /// </summary>
     string[] arySeek = new string[] { "" };
 
@@ -398,8 +398,13 @@ public partial class frm任意情報登録 : Form
         if (MessageBox.Show("任意情報［" + strInfoTitle + "］を削除します。" + "\nよろしいですか？",
                     "削除", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
+            // 表示中のタイトルでシーク（重複チェックで移った行ではなく）
+            arySeek[0] = strInfoTitle;
+            rstTarget.FindRecord(arySeek);
             // テーブル削除
             rstTarget.Delete();
+            // 編集フラグを戻す（削除したので終了時に保存を尋ねない）
+            blnEditFlag = false;
             // データベース切断
             rstTarget.CloseDB();
             // フォームを終了

@@ -912,8 +912,7 @@ public partial class frm価格検討印刷 : Form
                             string[] arrKey3 = { "価格時点", "標準地番号" };
                             string[] arrValue3 = { clsConst.DataYear().ToString(), strNo1 };
 
-                            // This filter uses strInfoNo1, while the FindRecord key uses strNo1.
-                            string strSQL2 = string.Format("SELECT * FROM 標準地 WHERE 価格時点 = {0} AND 標準地番号 = '{1}'", clsConst.DataYear(), SqlText(strInfoNo1));
+                            string strSQL2 = string.Format("SELECT * FROM 標準地 WHERE 価格時点 = {0} AND 標準地番号 = '{1}'", clsConst.DataYear(), SqlText(strNo1));
 
                             rst.SetDataTable("標準地", strSQL2);
                             rst.SetPrimaryKey(arrKey3);

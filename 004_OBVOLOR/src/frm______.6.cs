@@ -110,7 +110,7 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Returns the first matching appraiser number, or "" when the database cannot be opened.
+    /// Returns the first matching appraiser number, or "" when the database cannot be opened or no row matches.
     /// </summary>
     private string Get評価員番号(string strNo1, string strNo2, string strNo3)
     {
@@ -125,7 +125,7 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
             strSQL = strSQL + " ON (データ.評価員番号 = 評価員.評価員番号) AND (データ.評価員番号 = 評価員.評価員番号)";
             strSQL = strSQL + string.Format(" WHERE データ.価格時点 = {0} AND データ.標準地番号１ = '{1}'  AND データ.標準地番号２ = '{2}' AND データ.標準地番号３ = {3};", clsConst.DataYear(), EscapeSql(strNo1), EscapeSql(strNo2), clsCommonFunc.CLng(strNo3));
 
-            if (rstDB.SetDataTable("検索", strSQL) != null)
+            if (rstDB.SetDataTable("検索", strSQL) != null && rstDB.Count > 0)
             {
                 rstDB.MoveFirst();
                 戻_評価員 = rstDB["評価員番号"].ToString();

@@ -208,7 +208,8 @@ public partial class frm印刷項目設定 : Form
         // position, so the display-name and key columns must already come before 色.
         uclTarget.ListDataTable.Columns.Add("色");
         // The second value is the key (ValueMember "キー"). It is what SelectedValue returns and
-        // what Load assigns back.
+        // what Load assigns back, as a number, so the key column holds numbers too.
+        uclTarget.ListDataTable.Columns["キー"].DataType = typeof(int);
         uclTarget.ListDataTable.Rows.Add("●", (int)enumIcon.RdMaru, "FF0000");
         uclTarget.ListDataTable.Rows.Add("▲", (int)enumIcon.RdTriangle, "FF0000");
         uclTarget.ListDataTable.Rows.Add("■", (int)enumIcon.RdSquare, "FF0000");

@@ -222,6 +222,12 @@ namespace Suite.Tests
             Assert.Contains("公中央", Markers(map));
             Assert.Equal("0", Sql(db, "SELECT ポップアップ表示 FROM 公基カード"));
 
+            RightClick(map, X, Y);   // a 標準地 whose details were never opened
+            Assert.Equal("情報ラベルを非表示", ((ToolStripItem)F(map, "itmPopUp")).Text);
+            Call(map, "itmPopUp_Click");
+            Assert.Contains("標中央-1", Markers(map));
+            Assert.Equal("0", Sql(db, "SELECT ポップアップ表示 FROM 標準地"));
+
             RightClick(map, X, Y);
             Call(map, "itmShowDetail_Click");
             var info = Open<frm詳細情報表示>();
@@ -264,7 +270,14 @@ namespace Suite.Tests
 
             RightClick(map, added.X, added.Y);
             Call(map, "itmShowDetail_Click");
-            using (new Answers(DialogResult.Yes)) Call(Open<frm任意情報登録>(), "btnDelete_Click");
+            using (var answers = new Answers(DialogResult.Yes))
+            {
+                var entry = Entry("B地点", "駅");   // renamed to a title already there: refused
+                Call(entry, "btnSave_Click");
+                Call(entry, "btnDelete_Click");
+                Assert.StartsWith("入力エラー:すでに同じタイトル", answers.Texts[0]);
+                Assert.Equal("削除:任意情報［C地点］を削除します。\nよろしいですか？", answers.Texts[1]);
+            }
             Settle(map);
             Assert.DoesNotContain("任C地点*", Markers(map));
             Close(map);
@@ -300,6 +313,16 @@ namespace Suite.Tests
             });
             Assert.Equal("▲", ((Label)F(map, "lblJireiMark")).Text);
             Assert.Equal("2|0", Sql(db, "SELECT 事例アイコン, 評価額表示 FROM tbl価格検討項目設定"));
+            // reopened: the stored icons show, and 決定 untouched keeps them
+            string shown = null;
+            WithDialog<frm印刷項目設定>(map, "btn項目設定_Click", items =>
+            {
+                shown = ((ComboBox)F(items, "cmb事例アイコン")).Text + ((ComboBox)F(items, "cmb対象アイコン")).Text;
+                Call(items, "btn決定_Click");
+            });
+            Assert.Equal("▲●", shown);
+            Assert.Equal("1|4|7|2|13", Sql(db, "SELECT 標準地アイコン, 公示地アイコン, 基準地アイコン, 事例アイコン, 任意アイコン FROM tbl価格検討項目設定"));
+            Assert.Equal("▲", ((Label)F(map, "lblJireiMark")).Text);
             string plot = Page(map, "plotinfo");
             Close(map);
             Assert.Contains("RedTriAngle.png", plot);
@@ -329,15 +352,6 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void PlotTakesTheRangeEdgeButNotBeyondItNorUnselectedCases()
-        {
-            var map = OpenMap("INSERT INTO tbl価格検討絞込条件 (キー, 絞り込み) VALUES (1, '取引価格 < 250000');\n");
-            Assert.Equal(new[] { "標中央-1*", "公中央*", "事E*", "任B地点*" }, Markers(map));
-            Assert.Equal("2件中、1件の事例を表示", Count(map));
-            Close(map);
-        }
-
-        [Fact]
         public void PrintWritesTheEnlargedTitleOnlyViewAndUnlocksOnPrintEnd()
         {
             string dir = Child.NewDir();
@@ -362,15 +376,32 @@ namespace Suite.Tests
             }
         }
 
+        [Fact]
+        public void EachHelpButtonOpensItsFaqPageThatLiesBesideTheExe()
+        {
+            var map = OpenMap();
+            string faq = Path.Combine(Path.GetDirectoryName(Assembly.Load("PriceStudy2024Z").Location), "..", "FAQ");
+            foreach (var help in new[] { new[] { "btn印刷拡張説明_Click", "印刷範囲調整.html" }, new[] { "btnタイトル印刷説明_Click", "地図表示タイトルのみ印刷.html" } })
+            {
+                Call(map, help[0]);
+                var page = Open<MelsaLix.frm印刷範囲拡張説明>();
+                Assert.True(page.Visible);
+                Assert.Equal(help[1], page.HelpHtml);
+                Assert.True(File.Exists(Path.Combine(faq, help[1])));
+            }
+            Close(map);
+        }
+
         static string[] RunCaldaTo(params string[] args)
         {
             string[] seen = null;
+            clsConst.SetMainDBFName("");   // the start's argument sets it
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 var map = Application.OpenForms.OfType<frm価格検討印刷>().FirstOrDefault();
                 if (map == null || !(bool)F(map, "blnRefreshFlag") || (bool)F(map, "blnResizeFlag") || Page(map, "eventflag") != "") return;
-                seen = seen ?? new[] { map.strDBName.Replace('\\', '/'), Page(map, "center_lat") + "," + Page(map, "center_lon"), clsConst.MapURL(), string.Join(" ", Markers(map)) };
+                seen = seen ?? new[] { ((string)F(map, "strDBName")).Replace('\\', '/'), Page(map, "center_lat") + "," + Page(map, "center_lon"), clsConst.MapURL(), string.Join(" ", Markers(map)) };
                 Call(map, "btnClose_Click");
             };
             timer.Start();

@@ -96,11 +96,12 @@ namespace Suite.Tests
         public void MainOpensTheMenuOnTheGivenDatabaseAndEndClosesIt()
         {
             string db = NewDb("");
+            clsConst.SetMainDBFName("");   // the start's argument sets it
             string title = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                var menu = Application.OpenForms.OfType<frmMainMenu>().FirstOrDefault();
+                var menu = Application.OpenForms.OfType<frmMainMenu>().LastOrDefault();
                 if (menu == null) return;
                 timer.Stop();
                 title = menu.Text;
@@ -204,6 +205,17 @@ namespace Suite.Tests
             Call(items, "btn決定_Click");
             menu.Close();
             Assert.Equal("1", Sql(db, "SELECT 変動率表示 FROM tbl価格検討プロット出力設定"));
+        }
+
+        [Fact]
+        public void PlotExportOpensWithOnlyAnyInfoAndPublicPointRows()
+        {
+            NewDb("INSERT INTO 公基カード (区分, 番号１, 番号２, 番号３, 所在地番, 価格, 位置座標X, 位置座標Y) VALUES ('公示地', '中央', '5', 3, '中央区2-2', 800000, 1397700000, 356800000);\n" + Nin("A地点", "駅前"));
+            var menu = Menu();
+            Call(menu, "btn相続税プロット出力_Click");
+            var grid = (DataGridView)((Control)F(Open<frmプロットデータ出力>(), "sprd一覧")).Controls[0];
+            Assert.Equal(2, grid.RowCount);
+            menu.Close();
         }
 
         [Fact]
