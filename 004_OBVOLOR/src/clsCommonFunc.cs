@@ -349,8 +349,9 @@ public static class clsCommonFunc
     public static Color CColor(object objValue)
     {
         Color clrTmp;
-        // Reads the value stored by CLng(Color) back from the RRGGBB hex form.
-        clrTmp = ColorTranslator.FromHtml("#" + String.Format("{0:X}", (object)CLng(objValue)));
+        // Reads the value stored by CLng(Color) back from the RRGGBB hex form (six digits, as
+        // SetNavigate writes it, so a short value is not read as #RGB).
+        clrTmp = ColorTranslator.FromHtml("#" + String.Format("{0:X6}", (object)CLng(objValue)));
 
         // Rebuilt from R, G and B so the result is a plain opaque colour with no alpha or name
         // from FromHtml.

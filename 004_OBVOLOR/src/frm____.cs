@@ -662,10 +662,10 @@ public partial class frm検索条件 : Form
                     dblMaxValue = 100 + clsCommonFunc.CDbl(txt事情補正率2.Value);
                 }
 
-                // A range is added only when both bounds were entered. An input of exactly -100
-                // makes its bound 0, which is read as "not entered", so no condition is added in
-                // that case.
-                if (dblMinValue != 0 && dblMaxValue != 0)
+                // A range is added when either bound was entered; CreateBetweenSQL leaves out the
+                // blank one. An input of exactly -100 makes its bound 0, which is read as "not
+                // entered".
+                if (dblMinValue != 0 || dblMaxValue != 0)
                 {
                     strExpression = this.CreateBetweenSQL("事情補正", dblMinValue.ToString(), dblMaxValue.ToString());
                     lst全体検索する.Add(strExpression);

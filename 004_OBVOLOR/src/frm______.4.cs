@@ -88,6 +88,7 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
 // The station line is always added, even when 最寄駅 fails the check, and is then just the label. The
 // km branch shows two decimals, for example 1.5 becomes "1.50km". The m branch shows none, for
 // example 850 becomes "850m".
+　　　　　　　　　　　　ret_str = "";
 　　　　　　　　　　　　if (clsCommonFunc.CheckValueCorrect(rsSel["最寄駅"], false, true) == true)
 　　　　　　　　　　　　{
 　　　　　　　　　　　　　　ret_str = rsSel["最寄駅"].ToString();

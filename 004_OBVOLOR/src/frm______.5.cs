@@ -688,11 +688,10 @@ public partial class frm価格検討印刷 : Form
             if (MessageBox.Show("任意情報の登録中です。\n登録を中止して画面を閉じてよろしいですか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 e.Cancel = true;
+                return;
             }
         }
 
-        // The child forms are closed even when the question above set e.Cancel. After a "No", the
-        // entry form is gone although the main screen stays open.
         if (frmAnyInfoEntry != null)
         {
             frmAnyInfoEntry.Close();

@@ -221,6 +221,8 @@ namespace Suite.Tests
             Call(map, "itmPopUp_Click");
             Assert.Contains("公中央", Markers(map));
             Assert.Equal("0", Sql(db, "SELECT ポップアップ表示 FROM 公基カード"));
+            Call(map, "itmShowDetail_Click");   // no 最寄駅: the station line is its label alone
+            Assert.Contains("\n最寄り駅　　　：\n", ((Label)F(Open<frm詳細情報表示>(), "lbl情報")).Text);
 
             RightClick(map, X, Y);   // a 標準地 whose details were never opened
             Assert.Equal("情報ラベルを非表示", ((ToolStripItem)F(map, "itmPopUp")).Text);
@@ -256,7 +258,14 @@ namespace Suite.Tests
             Mouse(map, "OnMouseDown", MouseButtons.Left, click);
             Mouse(map, "OnMouseUp", MouseButtons.Left, click);
             Settle(map);
-            Call(Entry("C地点", "駅"), "btnSave_Click");
+            var adding = Entry("C地点", "駅");
+            using (var answers = new Answers(DialogResult.No))
+            {
+                Call(map, "btnClose_Click");   // いいえ: the window and the typed entry stay
+                Assert.Equal(new[] { "確認:任意情報の登録中です。\n登録を中止して画面を閉じてよろしいですか？" }, answers.Texts);
+            }
+            Assert.Same(adding, F(map, "frmAnyInfoEntry"));
+            Call(adding, "btnSave_Click");
             Settle(map);
             Assert.Contains("任C地点*", Markers(map));
             Point added = Saved("tbl任意情報", "位置座標Ｘ", "位置座標Ｙ", " WHERE タイトル = 'C地点'");
@@ -304,7 +313,7 @@ namespace Suite.Tests
         [Fact]
         public void ItemSettingsChangeTheLegendTheIconsAndTheLabels()
         {
-            var map = OpenMap();
+            var map = OpenMap("UPDATE tbl価格検討項目設定 SET 引き出し線色 = 2748;\n");   // RGB 0, 10, 188
             WithDialog<frm印刷項目設定>(map, "btn項目設定_Click", items =>
             {
                 ((ComboBox)F(items, "cmb事例アイコン")).SelectedIndex = 1;
@@ -321,7 +330,7 @@ namespace Suite.Tests
                 Call(items, "btn決定_Click");
             });
             Assert.Equal("▲●", shown);
-            Assert.Equal("1|4|7|2|13", Sql(db, "SELECT 標準地アイコン, 公示地アイコン, 基準地アイコン, 事例アイコン, 任意アイコン FROM tbl価格検討項目設定"));
+            Assert.Equal("1|4|7|2|13|2748", Sql(db, "SELECT 標準地アイコン, 公示地アイコン, 基準地アイコン, 事例アイコン, 任意アイコン, 引き出し線色 FROM tbl価格検討項目設定"));
             Assert.Equal("▲", ((Label)F(map, "lblJireiMark")).Text);
             string plot = Page(map, "plotinfo");
             Close(map);
@@ -347,8 +356,19 @@ namespace Suite.Tests
             Call(map, "btn絞込クリア_Click");
             Settle(map);
             Assert.Equal("2件中、2件の事例を表示", Count(map));
-            Close(map);
             Assert.Equal("0", Sql(db, "SELECT COUNT(*) FROM tbl価格検討絞込条件"));
+
+            WithDialog<frm検索条件>(map, "btn絞込設定_Click", refine =>
+            {
+                ((CheckBox)F(refine, "chk絞込事情")).Checked = true;
+                ((RadioButton)F(refine, "opt事情2")).Checked = true;
+                ((Control)F(refine, "txt事情補正率1")).Text = "-10";   // no upper bound
+                Call(refine, "btn確定_Click");
+            });
+            Assert.Contains("(事情補正 >= 90)", Sql(db, "SELECT 絞り込み FROM tbl価格検討絞込条件"));
+            Assert.Contains("事情補正(-10%～)", ((Label)F(map, "lbl絞込条件")).Text);
+            Assert.Equal("2件中、0件の事例を表示", Count(map));
+            Close(map);
         }
 
         [Fact]
