@@ -139,15 +139,15 @@ CREATE TABLE [tbl価格検討絞込条件] (
     [土地種別4] TEXT,
     [土地種別5] TEXT,
     [事情補正有無] INT,
-    [事情補正1] INT,
-    [事情補正2] INT,
+    [事情補正1] DOUBLE,
+    [事情補正2] DOUBLE,
     [駅距離1] INT,
     [駅距離2] INT,
     [駅距離3] INT,
     [推定価格1] INT,
     [推定価格2] INT,
-    [幅員1] INT,
-    [幅員2] INT,
+    [幅員1] DOUBLE,
+    [幅員2] DOUBLE,
     [整理番号1] INT,
     [整理番号2] INT,
     [事例番号1] INT,
@@ -499,6 +499,7 @@ CREATE TABLE [価格一覧表] (
     PRIMARY KEY ([価格時点], [標準地番号])
 );
 CREATE TABLE [公基カード] (
+    [価格時点] INT,
     [区分] TEXT,
     [番号１] TEXT,
     [番号２] TEXT,
@@ -548,6 +549,54 @@ CREATE TABLE [tbl比準連結基準地] (
     [ラベル座標Ｘ] INT,
     [ラベル座標Ｙ] INT,
     PRIMARY KEY ([番号１], [番号２], [番号３])
+);
+
+-- Read for a 代/指 point without a 価格 (要因データ価格取得, Get評価員番号).
+CREATE TABLE [前年標準地] (
+    [前年標準地番号１] TEXT,
+    [前年標準地番号２] TEXT,
+    [前年標準地番号３] INT,
+    [前年代表標準地等の価格] INT,
+    PRIMARY KEY ([前年標準地番号１], [前年標準地番号２], [前年標準地番号３])
+);
+CREATE TABLE [指定基準地] (
+    [前年標準地番号１] TEXT,
+    [前年標準地番号２] TEXT,
+    [前年標準地番号３] INT,
+    [前年代表標準地等の価格] INT,
+    PRIMARY KEY ([前年標準地番号１], [前年標準地番号２], [前年標準地番号３])
+);
+CREATE TABLE [宅地１２] (
+    [価格時点] INT,
+    [標準地番号１] TEXT,
+    [標準地番号２] TEXT,
+    [標準地番号３] INT,
+    [評価員番号] TEXT,
+    [前年標準地番号１] TEXT,
+    [前年標準地番号２] TEXT,
+    [前年標準地番号３] INT,
+    [前年代表標準地等の価格] INT,
+    PRIMARY KEY ([価格時点], [標準地番号１], [標準地番号２], [標準地番号３], [評価員番号])
+);
+CREATE TABLE [宅地９９] (
+    [価格時点] INT,
+    [標準地番号１] TEXT,
+    [標準地番号２] TEXT,
+    [標準地番号３] INT,
+    [評価員番号] TEXT,
+    [指定基準地番号１] TEXT,
+    [指定基準地番号２] TEXT,
+    [指定基準地番号３] INT,
+    [指定基準地価格] INT,
+    PRIMARY KEY ([価格時点], [標準地番号１], [標準地番号２], [標準地番号３], [評価員番号])
+);
+CREATE TABLE [宅地１１１] (
+    [価格時点] INT,
+    [標準地番号１] TEXT,
+    [標準地番号２] TEXT,
+    [標準地番号３] INT,
+    [評価員番号] TEXT,
+    PRIMARY KEY ([価格時点], [標準地番号１], [標準地番号２], [標準地番号３], [評価員番号])
 );
 
 -- Display items and icons of the map (icons are enumIcon numbers).

@@ -688,11 +688,10 @@ public partial class frm価格検討印刷 : Form
             if (MessageBox.Show("任意情報の登録中です。\n登録を中止して画面を閉じてよろしいですか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 e.Cancel = true;
+                return;
             }
         }
 
-        // The child forms are closed even when the question above set e.Cancel. After a "No", the
-        // entry form is gone although the main screen stays open.
         if (frmAnyInfoEntry != null)
         {
             frmAnyInfoEntry.Close();
@@ -912,8 +911,7 @@ public partial class frm価格検討印刷 : Form
                             string[] arrKey3 = { "価格時点", "標準地番号" };
                             string[] arrValue3 = { clsConst.DataYear().ToString(), strNo1 };
 
-                            // This filter uses strInfoNo1, while the FindRecord key uses strNo1.
-                            string strSQL2 = string.Format("SELECT * FROM 標準地 WHERE 価格時点 = {0} AND 標準地番号 = '{1}'", clsConst.DataYear(), SqlText(strInfoNo1));
+                            string strSQL2 = string.Format("SELECT * FROM 標準地 WHERE 価格時点 = {0} AND 標準地番号 = '{1}'", clsConst.DataYear(), SqlText(strNo1));
 
                             rst.SetDataTable("標準地", strSQL2);
                             rst.SetPrimaryKey(arrKey3);
