@@ -68,8 +68,9 @@ namespace ChousaInstaller
 
             objWork.Execute(strSQL);
 
+            System.Drawing.Rectangle rcBounds = frmTarget.WindowState == FormWindowState.Normal ? frmTarget.Bounds : frmTarget.RestoreBounds;
             strSQL = "INSERT INTO tbl画面配置 ( 画面名, [Top], [Left], Width, Height, SaveFlag )";
-            strSQL += string.Format(" VALUES ('{0}', {1}, {2}, {3}, {4}, true)", strName, 共通.PixelToTwip(frmTarget.Top), 共通.PixelToTwip(frmTarget.Left), 共通.PixelToTwip(frmTarget.Width), 共通.PixelToTwip(frmTarget.Height));
+            strSQL += string.Format(" VALUES ('{0}', {1}, {2}, {3}, {4}, true)", strName, 共通.PixelToTwip(rcBounds.Top), 共通.PixelToTwip(rcBounds.Left), 共通.PixelToTwip(rcBounds.Width), 共通.PixelToTwip(rcBounds.Height));
 
             objWork.Execute(strSQL);
 
