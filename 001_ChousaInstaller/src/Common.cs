@@ -51,9 +51,13 @@ public static class 共通
 		//検索用に所在地番を分析する
 		lst所在地 = new List<string>();
 		// Element 0 holds the leading non-numeric text; a later element holds a numbered part such
-		// as a chome segment. An input made only of spaces still yields one element, so index 0 is
-		// read without a count check.
+		// as a chome segment. An input made only of spaces yields no element, so the count is
+		// checked before index 0 is read.
 		int intCnt = 共通_所在地番分割(str所在地番, ref lst所在地);
+		if (intCnt == 0)
+		{
+			return "";
+		}
 
 		//字を除外
 		intChr = lst所在地[0].IndexOf("字");
