@@ -64,9 +64,8 @@ public static class 共通編集
 	{
 		clsDatabase dbsTemp = new clsDatabase();
 
-		// Clears the table in the main database, while the existence check reads the temporary
-		// database.
-		if (dbsTemp.OpenDB(clsGlobalMod.MainDBFName) == false)
+		// Clears the table in the temporary database, the same one the existence check reads.
+		if (dbsTemp.OpenDB(clsGlobalMod.TempDBFName) == false)
 		{
 			return;
 		}
