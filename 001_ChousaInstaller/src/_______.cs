@@ -941,7 +941,7 @@ public static class mod地理院地図切抜
 					strAddr = "";
 				}
 			}
-			strAddr += str漢;
+			strAddr += blnNowKanin ? str漢 : strBuf.Substring(i, 1);
 		}
 		//残りの文字数
 		if (strAddr != "") {
