@@ -167,7 +167,11 @@ public static class clsGlobalMod
         //******************************************************************************
         // AccessからのＯＰＳ起動入出力関連のファイル
         //******************************************************************************
+        strOPSStartFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsStartFile.txt";
         strOPSReturnFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsReturnFile.txt";
+        strOpsExecModeFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsExecModeFile.txt";
+        strOpsShownFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsShownFile.txt";
+        strOpsReMakeFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsReMakeFile.txt";
         strOpsMarkChgFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsMarkChgFile.txt";
         strOpsRefreshFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsRefreshFile.txt";
         strOpsHideFName = clsCmnFunc.RegulerPath(strDataBasePath) + "OpsHideFile.txt";
@@ -658,8 +662,8 @@ public static class clsGlobalMod
         // The straight-line distance is only computed when both axis offsets are within
         // intChkDist. Otherwise -1 is returned, so callers must treat -1 as "outside the check
         // range", not as a distance.
-        if (intDy <= intChkDist
-            && intDx <= intChkDist)
+        if (Math.Abs(intDy) <= intChkDist
+            && Math.Abs(intDx) <= intChkDist)
             lngChkDist = clsCmnFunc.CLng(Math.Sqrt(
                 Math.Pow(dy * 3.141592653589793 / 180 * fMx, 2) + Math.Pow(
                     dx * 3.141592653589793 / 180 * fMy *
@@ -766,7 +770,7 @@ public static class clsGlobalMod
         }
 
         if (M_Houi != "")
-            strList = oCode.Value("官報公示", "7", M_Houi) + " ";
+            strList = strList + oCode.Value("官報公示", "7", M_Houi) + " ";
 
         // Distances of 1000 and over are shown in km. The mode picks the decimals, e.g. 1500 gives
         // "1.5km" in modes 1 and default, "2km" in mode 2, and "1.50km" in mode 3.
@@ -789,7 +793,7 @@ public static class clsGlobalMod
                             clsCmnFunc.CDec(M_Kyori) / new decimal(1000));
                     break;
                 case 4:
-                    if ((M_Kyori / 1000).ToString().IndexOf(".") > 0)
+                    if (M_Kyori % 1000 != 0)
                         strTemp =
                             string.Format("{0:0.0#}",
                                 clsCmnFunc.CDec(M_Kyori) / new decimal(1000));
