@@ -311,10 +311,8 @@ public static class modアイコン指定
                     // 'RedBox.png',指定アイコン = 'BlueBox.png'".
                     strList = clsCmnFunc.StringCombine(strList, string.Format("{0} = '{1}'", strName, strIconFName[intKind]), ",");
                 }
-                // The parent's icon and the baseline are updated before the database is opened. If
-                // opening fails, the in-memory state already counts as saved.
-                imgIcon[intKind].Image = clsGlobalMod.GetResourceImage(strIconFName[intKind]);
-                strPrevIconFName[intKind] = strIconFName[intKind];
+                // The parent's icon and the baseline are updated only after the database has been
+                // opened and written.
                 blnUpdate = true;
             }
         }
@@ -340,6 +338,14 @@ public static class modアイコン指定
         // the modal dialog, and Open then refreshes the legend and the view.
         if (blnUpdate)
         {
+            for (int intKind = 0; intKind < imgKind.Length; intKind++)
+            {
+                if (strIconFName[intKind] != strPrevIconFName[intKind])
+                {
+                    imgIcon[intKind].Image = clsGlobalMod.GetResourceImage(strIconFName[intKind]);
+                    strPrevIconFName[intKind] = strIconFName[intKind];
+                }
+            }
             clsGlobalMod.PlotIcon.SetSetting();
             frmTarget.DialogResult = DialogResult.OK;
         }
