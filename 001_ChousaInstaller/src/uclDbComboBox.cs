@@ -377,12 +377,13 @@ public class uclDbComboBox : System.Windows.Forms.ComboBox
     {
         if (this.DropDownStyle == ComboBoxStyle.DropDownList)
         {
+            base.OnValidating(e);
             return;
         }
 
         // With DataCheck on, non-empty text must match a row exactly or by prefix; otherwise focus
         // is held and a message shown. Empty text always passes.
-        if (!blnDataCheck) return;
+        if (!blnDataCheck) { base.OnValidating(e); return; }
         if (this.Text != "")
         {
             // A successful search also selects the matched row, so focus leaves with a valid value
