@@ -24,6 +24,7 @@ namespace CaldaTo
 			switch (args.Length)
 			{
 				case  1: // ドラッグアンドドロップ
+				case  2:
 						strDataBaseName = args[0];
 						break;
 				case  3: // DBパス 緯度 経度
@@ -33,8 +34,7 @@ namespace CaldaTo
 						break;
 				case  0: // package manager ソリューションのビルド
 						break;
-				// Four or more arguments; anything beyond the fourth is ignored. Two arguments
-				// also fall here and fail when args[2] is read.
+				// Four or more arguments; anything beyond the fourth is ignored.
 				default: // 案件TOP DBパス 緯度 経度 URL
 						strDataBaseName = args[0];
 						dblLat   = clsCommonFunc.CDbl(args[1]);
