@@ -375,11 +375,11 @@ public class clsDBCntl
                 str1 = str1.Replace(STR_COMMA_REPCODE, ",");
                 str1 = str1.Replace(STR_RETURN_REPCODE, "\r\n");
 
-                // An empty field becomes NULL for a text column and 0 for any other type, so a
-                // NULL number in an export comes back as 0.
+                // An empty field becomes NULL for a text or date column and 0 for any other type,
+                // so a NULL number in an export comes back as 0.
                 if (str1 == "")
                 {
-                    if (dtTarget.Columns[titleSts[ic]].DataType == typeof(string))
+                    if (dtTarget.Columns[titleSts[ic]].DataType == typeof(string) || dtTarget.Columns[titleSts[ic]].DataType == typeof(DateTime))
                     {
                         dr[titleSts[ic]] = DBNull.Value;
                     }
