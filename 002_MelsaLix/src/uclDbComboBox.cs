@@ -145,7 +145,7 @@ public class uclDbComboBox : ComboBox
 	public DataTable ListDataTable
 	{
 		get { return this.dtList; }
-		set { this.dtList = value; }
+		set { this.dtList = value; this.DataSource = this.dtList; }
 	}
 
 	public bool ChangeSkip
@@ -255,7 +255,7 @@ public class uclDbComboBox : ComboBox
 		// change.
 		this.blnChangeSkip = false;
 
-		if (this.DropDownStyle == ComboBoxStyle.DropDownList) return;
+		if (this.DropDownStyle == ComboBoxStyle.DropDownList) { base.OnKeyDown(e); return; }
 
 		switch (e.KeyCode)
 		{
@@ -313,8 +313,8 @@ public class uclDbComboBox : ComboBox
 
 	protected override void OnValidating(CancelEventArgs e)
 	{
-		if (this.DropDownStyle == ComboBoxStyle.DropDownList) return;
-		if (!this.blnDataCheck) return;
+		if (this.DropDownStyle == ComboBoxStyle.DropDownList) { base.OnValidating(e); return; }
+		if (!this.blnDataCheck) { base.OnValidating(e); return; }
 
 		// Empty text always passes; anything else must match or prefix-match a row or focus stays
 		// here.
