@@ -431,7 +431,7 @@ public class uclExTextBox : TextBox
 					break;
 				case LimitMode.Non:
 				case LimitMode.WideChar:
-					if (this.Text.Length > this.intLimitLen)
+					if (this.blnInputLimit && this.intLimitLen > 0 && this.Text.Length > this.intLimitLen)
 					{
 						MessageBox.Show($"文字数が{(this.Text.Length - this.intLimitLen)}文字超過しています。\n修正して下さい。",
 									"入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
