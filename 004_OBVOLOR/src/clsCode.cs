@@ -155,6 +155,7 @@ class clsCode
     public void CloseDB()
     {
         rstTarget.CloseDB();
+        rstJireiTarget.CloseDB();
     }
 
 
