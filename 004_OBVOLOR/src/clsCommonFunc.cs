@@ -603,7 +603,7 @@ public static class clsCommonFunc
         // フォーマット加工
         strRtn = strFormat.Replace("ggg", strEraName);
         // "ggg" must be replaced before "g", or the full era token would turn into three symbols.
-        strRtn = strRtn.Replace("g", strEraRead);
+        strRtn = strRtn.Replace("g", "\u0001");
         // Year 1 is shown as 元 only when the format contains 年. Otherwise it is shown as a number.
         if (intYear == 1 && strRtn.IndexOf("年") >= 0)
         {
@@ -622,6 +622,7 @@ public static class clsCommonFunc
         strRtn = strRtn.Replace("M", bytMonth.ToString());
         strRtn = strRtn.Replace("dd", String.Format("{0:00}", bytDay));
         strRtn = strRtn.Replace("d", bytDay.ToString());
+        strRtn = strRtn.Replace("\u0001", strEraRead);
 
         return strRtn;
     }
@@ -963,15 +964,16 @@ public static class clsCommonFunc
         // Worked example: 1355000000 gives 135.5 degrees, which is 135 degrees and 30.0 minutes,
         // which gives seconds 0.
         double dblDegWork = dblDegValue / Math.Pow(10, 7);
+        double dblSecTotal = Math.Round(dblDegWork * 3600, 5);
         // Truncation keeps the sign of negative input on each part.
-        intDegValue = CInt(Math.Truncate(dblDegWork)); // 小数点以下切り捨て
+        intDegValue = CInt(Math.Truncate(dblSecTotal / 3600)); // 小数点以下切り捨て
 
         // 分を求める
-        double dblMinWork = ((dblDegWork % CDbl(1)) * 60);
+        double dblMinWork = (dblSecTotal % 3600) / 60;
         intMinValue = CInt(Math.Truncate(dblMinWork)); // 小数点以下切り捨て
 
         // 秒を求める
-        dblSecValue = (dblMinWork % 1) * 60;
+        dblSecValue = dblSecTotal % 60;
 
         // Packs the result as DDDMMSS.sssss with two-digit minutes and seconds. The example above
         // gives "1353000.00000", which becomes 1353000.

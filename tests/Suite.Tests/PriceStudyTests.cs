@@ -183,7 +183,7 @@ namespace Suite.Tests
             string db = NewDb(
                 "INSERT INTO 標準地 (価格時点, 標準地番号, 所在地, 地積, 位置座標X, 位置座標Y) VALUES (2025, '中央-1', '中央区1-1', 120.5, 1397671234, 356812345);\n" +
                 "INSERT INTO 価格一覧表 VALUES (2025, '中央-1', 500000, 480000, 4.2);\n" +
-                "INSERT INTO 公基カード (区分, 番号１, 番号２, 番号３, 所在地番, 価格, 位置座標X, 位置座標Y) VALUES ('公示地', '中央', '5', 3, '中央区2-2', 800000, 1397700000, 356800000);\n" +
+                "INSERT INTO 公基カード (区分, 番号１, 番号２, 番号３, 所在地番, 価格, 位置座標X, 位置座標Y) VALUES ('公示地', '中央', '5', 3, '中央区2-2', 800000, 1397000000, 356800000);\n" +
                 Nin("A地点", "駅前"));
             string dir = Child.NewDir();
             var menu = Menu();
@@ -198,6 +198,9 @@ namespace Suite.Tests
             Assert.Contains("中央区2-2", File.ReadAllText(Path.Combine(dir, "Plot公示地.txt"), Sjis));
             Assert.Contains("A地点", File.ReadAllText(Path.Combine(dir, "Plot任意情報.txt"), Sjis));
             Assert.Equal(dir, Sql(db, "SELECT 出力先 FROM tbl価格検討プロット出力設定"));
+            ((RadioButton)F(plot, "opt単位3")).Checked = true;   // 139.7° is 139°42'00", not 139°41'60"
+            using (new Answers(DialogResult.Yes)) Call(plot, "btnExec_Click");
+            Assert.Contains("1394200", File.ReadAllText(Path.Combine(dir, "Plot公示地.txt"), Sjis));
 
             var items = new frm出力項目設定();
             items.Show();
