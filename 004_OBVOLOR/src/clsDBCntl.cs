@@ -448,7 +448,7 @@ public class clsDBCntl
                     // 値が空の場合は、型によって対応が変わる
                     if (strValue == "")
                     {
-                        // An empty field becomes null for text, DateTime(0) for dates and 0 for
+                        // An empty field becomes null for text, DBNull for dates and 0 for
                         // any other type.
                         if (dtbTarget.Columns[TitleList[intCol]].DataType == typeof(string))
                         {
@@ -457,8 +457,8 @@ public class clsDBCntl
                         }
                         else if (dtbTarget.Columns[TitleList[intCol]].DataType == typeof(DateTime))
                         {
-                            // 日付は最小値をセット
-                            drTarget[TitleList[intCol]] = new DateTime(0);
+                            // 日付はnull
+                            drTarget[TitleList[intCol]] = DBNull.Value;
                         }
                         else
                         {
@@ -582,7 +582,13 @@ public class clsDBCntl
         // データがなかったら終わり
         if (dtbTarget.Rows.Count <= 0)
         {
-            // An empty result still returns true, and no file is created or truncated.
+            // An empty result still returns true. No file is created, and a file that would be
+            // overwritten is removed.
+            if (!blnAppend && File.Exists(strFileName))
+            {
+                File.Delete(strFileName);
+            }
+
             if (!blnOpen)
             {
                 CloseDB();
@@ -782,6 +788,10 @@ public class clsDBCntl
         BackUpDataBase(strPath, strHeader, strTblNames);
 
         //  4.一時保存先から対象フォルダへZIP化して保存
+        if (File.Exists(strZipName))
+        {
+            File.Delete(strZipName);
+        }
         ZipFile.CreateFromDirectory(strPath, strZipName);
 
         //  5.一時保存先を削除
