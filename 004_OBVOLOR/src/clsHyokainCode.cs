@@ -35,7 +35,12 @@ class clsHyokainCode
         string strRet = "";
         // Sorting by 分科会番号 means that, when an appraiser number appears in several groups, the
         // name comes from the lowest group number.
-        DataRow[] rows = rstTarget.DataTable.Select("評価員番号 = " + strCode, "分科会番号");
+        string strNum = (strCode ?? "").Trim();
+        if (strNum.Length == 0 || !strNum.All(c => c >= '0' && c <= '9'))
+        {
+            return strRet;
+        }
+        DataRow[] rows = rstTarget.DataTable.Select("評価員番号 = " + strNum, "分科会番号");
         if (rows.Length > 0)
         {
             strRet = rows[0]["評価員名"].ToString();
