@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -157,8 +158,8 @@ internal class clsRecordset
         set
         {
             // String columns are always quoted, so null becomes an empty string, not null. Other
-            // types are sent unquoted: empty or null becomes null, and other values go in as their
-            // ToString text.
+            // types: empty or null becomes null, dates go in as #yyyy/MM/dd HH:mm:ss# literals,
+            // and other values go in unquoted as their ToString text.
             string strUpd;
             // タイプ別に値の入れ方を調整
             if (dtTarget.Columns[strFldName].DataType.Equals(typeof(string)))
@@ -173,6 +174,11 @@ internal class clsRecordset
             else if (value.ToString() == "") {
                 drCurrent[strFldName] = DBNull.Value;
                 strUpd = strFldName + "=null";
+            }
+            else if (dtTarget.Columns[strFldName].DataType.Equals(typeof(DateTime)))
+            {
+                drCurrent[strFldName] = value;
+                strUpd = strFldName + "=#" + ((DateTime)drCurrent[strFldName]).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture) + "#";
             }
             else
             {

@@ -20,7 +20,7 @@ namespace System.Data.OleDb
 
     public class OleDbConnection
     {
-        static readonly Regex Tok = new Regex(@"'(?:[^']|'')*'|""(?:[^""]|"""")*""|\[[^\]]*\]|[\w\u0080-\uFFFF]+|\s+|.", RegexOptions.Compiled);
+        static readonly Regex Tok = new Regex(@"'(?:[^']|'')*'|""(?:[^""]|"""")*""|\[[^\]]*\]|#[^#']*#|[\w\u0080-\uFFFF]+|\s+|.", RegexOptions.Compiled);
         internal SqliteConnection Inner;
         // table → (folded column → column); tables: folded table → table
         Dictionary<string, Dictionary<string, string>> cols = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
@@ -166,6 +166,7 @@ namespace System.Data.OleDb
             {
                 string s = t[i];
                 if (s == "&") t[i] = "||";
+                else if (s[0] == '#') t[i] = "'" + s.Substring(1, s.Length - 2).Replace('/', '-') + "'";
                 else if (s[0] == '"') t[i] = "'" + s.Substring(1, s.Length - 2).Replace("\"\"", "\"").Replace("'", "''") + "'";
                 else if (word(i) && T(Next(t, i)) == "(" && s.Equals("LEN", StringComparison.OrdinalIgnoreCase)) t[i] = "length";
                 else if (word(i) && T(Next(t, i)) == "(" && s.Equals("LEFT", StringComparison.OrdinalIgnoreCase)) t[i] = "acc_left";
