@@ -235,13 +235,13 @@ internal class clsSearchFilter
         switch (strValue)
         {
             case "住宅地":
-                ret = "(土地種別 LIKE '1%' OR 土地種別 LIKE '6%')";
+                ret = "(Left(土地種別,1) = '1' OR Left(土地種別,1) = '6')";
                 break;
             case "商業地":
-                ret = "(土地種別 LIKE '2%' OR 土地種別 LIKE '7%')";
+                ret = "(Left(土地種別,1) = '2' OR Left(土地種別,1) = '7')";
                 break;
             case "工業地":
-                ret = "(土地種別 LIKE '3%' OR 土地種別 LIKE '8%')";
+                ret = "(Left(土地種別,1) = '3' OR Left(土地種別,1) = '8')";
                 break;
             case "宅地見込地":
                 ret = "(土地種別 = '41')";
