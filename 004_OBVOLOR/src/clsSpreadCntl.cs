@@ -97,9 +97,9 @@ public class clsSpreadCntl
         //  スプレッドスタイル情報取得
         //******************************************************
         clsDBCntl dbsDef = new clsDBCntl();
-        // Declared outside the row loop, so it holds the widest ':'-split list seen so far across
-        // all combo rows, never the current row alone. For example, a row with list "a:b;c" raises
-        // it to 2, and a later row with "x" keeps 2.
+        // Declared outside the row loop and reset for each combo list, so it holds the widest
+        // ':'-split item of the current row. For example, a row with list "a:b;c" sets it to 2,
+        // and a later row with "x" sets it to 1.
         int cmbDispCol = 1;
 
         // With no DB name or style name nothing is read and the style list is left as it was. If
@@ -179,6 +179,7 @@ public class clsSpreadCntl
                             if (dbr["リスト"].ToString() != "")
                             {
                                 // 項目分け
+                                cmbDispCol = 1;
                                 string[] strSplit = dbr["リスト"].ToString().Split(';');
                                 for (int i = 0; i < strSplit.Length; i++)
                                 {
@@ -368,10 +369,10 @@ public class clsSpreadCntl
                     NagCol.CellType = NagCur;
                     break;
                 case SpreadCellStyle.Percent:
-                    CurrencyCellType NagPre = new CurrencyCellType();
+                    PercentCellType NagPre = new PercentCellType();
                     NagPre.DecimalPlaces = NagStyle.DecNum;
-                    NagPre.MaximumValue = clsCommonFunc.CDec(NagStyle.MaxValue);
-                    NagPre.MinimumValue = clsCommonFunc.CDec(NagStyle.MinValue);
+                    NagPre.MaximumValue = clsCommonFunc.CDbl(NagStyle.MaxValue);
+                    NagPre.MinimumValue = clsCommonFunc.CDbl(NagStyle.MinValue);
 
                     NagCol.CellType = NagPre;
                     break;

@@ -68,6 +68,18 @@ namespace FarPoint.Win.Spread.CellType
         }
     }
 
+    public class PercentCellType : BaseCellType
+    {
+        public int DecimalPlaces { get; set; }
+        public double MaximumValue { get; set; }
+        public double MinimumValue { get; set; }
+        internal override string Format(object value)
+        {
+            if (value == null || value is DBNull || value is string) return Convert.ToString(value);
+            return Convert.ToDouble(value).ToString("P" + DecimalPlaces);
+        }
+    }
+
     public class ComboBoxCellType : BaseCellType
     {
         public bool Editable { get; set; }
