@@ -90,6 +90,7 @@ public partial class frm価格検討印刷 : Form
 
     private bool blnPrintFlag;
     private frmWait frmWaitForm;
+    private bool blnEventPolling;
 
     //Webview2用のイベント発生確認用
     private readonly System.Threading.CountdownEvent condition = new System.Threading.CountdownEvent(1);
@@ -425,7 +426,8 @@ public partial class frm価格検討印刷 : Form
     /// <summary>
     /// Polls the page for the last event name and clears it, so each event is handled once. During
     /// print preview the preview view is polled; otherwise polling is skipped while a refresh is
-    /// under way. A tick can start before the previous tick's awaits have finished.
+    /// under way. A tick that starts while the previous tick is still reading or clearing the flag
+    /// returns at once.
     /// </summary>
     private async void timEvents_Tick(object sender, EventArgs e)
     {
@@ -433,21 +435,33 @@ public partial class frm価格検討印刷 : Form
         string strMapID;
         double dblLon, dblLat;
 
-        if (blnPrintFlag == true)
+        if (blnEventPolling)
         {
-            strMapID = await WebView2_GetValue(wv2Print, "eventflag");
-            strRet = strMapID;
-            await WebView2_SetValue(wv2Print, "eventflag", "");
+            return;
         }
-        else
+        blnEventPolling = true;
+        try
         {
-            if (!blnRefreshFlag)
+            if (blnPrintFlag == true)
             {
-                return;
+                strMapID = await WebView2_GetValue(wv2Print, "eventflag");
+                strRet = strMapID;
+                await WebView2_SetValue(wv2Print, "eventflag", "");
             }
-            strMapID = await WebView2_GetValue(wv2Disp, "eventflag");
-            strRet = strMapID;
-            await WebView2_SetValue(wv2Disp, "eventflag", "");
+            else
+            {
+                if (!blnRefreshFlag)
+                {
+                    return;
+                }
+                strMapID = await WebView2_GetValue(wv2Disp, "eventflag");
+                strRet = strMapID;
+                await WebView2_SetValue(wv2Disp, "eventflag", "");
+            }
+        }
+        finally
+        {
+            blnEventPolling = false;
         }
         switch (strRet)
         {
