@@ -76,8 +76,12 @@ public partial class frm検索条件 : System.Windows.Forms.Form
 		{
 			System.DateTime Start = default(System.DateTime);
 			System.DateTime Finish = default(System.DateTime);
-			Start = System.DateTime.Parse(txt調査日1.Text);
-			Finish = System.DateTime.Parse(txt調査日2.Text);
+			if (!System.DateTime.TryParse(txt調査日1.Text, out Start) || !System.DateTime.TryParse(txt調査日2.Text, out Finish))
+			{
+				System.Windows.Forms.MessageBox.Show("調査日の範囲指定に誤りがあります。\n修正して下さい。", "入力エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				txt調査日1.Focus();
+				return false;
+			}
 			// CompareTo returns 1 only when the start is later, so equal start and end dates pass
 			// as a one-day range.
 			if (Start.CompareTo(Finish) == 1)
@@ -92,8 +96,12 @@ public partial class frm検索条件 : System.Windows.Forms.Form
 		{
 			System.DateTime Start = default(System.DateTime);
 			System.DateTime Finish = default(System.DateTime);
-			Start = System.DateTime.Parse(txt取引時点1.Text);
-			Finish = System.DateTime.Parse(txt取引時点2.Text);
+			if (!System.DateTime.TryParse(txt取引時点1.Text, out Start) || !System.DateTime.TryParse(txt取引時点2.Text, out Finish))
+			{
+				System.Windows.Forms.MessageBox.Show("取引時点の範囲指定に誤りがあります。\n修正して下さい。", "入力エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				txt取引時点1.Focus();
+				return false;
+			}
 			if (Start.CompareTo(Finish) == 1)
 			{
 				System.Windows.Forms.MessageBox.Show("取引時点の範囲指定に誤りがあります。\n修正して下さい。", "入力エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
