@@ -142,7 +142,11 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
 　　　　　　　　　　　　ret_str = ("建蔽・容積率　：" + ret_str);
 　　　　　　　　　　　　itemNames.Add(ret_str);
 　　　　　　　　　　}
+　　　　　　　　　　rsSel.CloseDB();
 　　　　　　　　}
+
+　　　　　　csc.CloseDB();
+　　　　　　cdc.CloseDB();
 
 // Each list entry becomes one line. If no record matched, the list is empty and the method returns
 // "".
@@ -902,10 +906,6 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
 
 　　　private async void txt範囲_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 　　　{
-　　　　　　//プロセスモードを更新しないと、機能側の状態とWeb側の状態が異なったままになる
-　　　　　　if (clsCommonFunc.CBln(await VerifyLabelMoveExecute()) == false)
-　　　　　　　　return;
-
 // Cancelling keeps the focus in the box until the value is valid. Text that CDbl cannot read is
 // then judged by whatever CDbl returns.
 　　　　　　if (this.txt範囲.Text == "")
@@ -923,6 +923,10 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
 　　　　　　　　　　e.Cancel = true;
 　　　　　　　　}
 　　　　　　}
+
+　　　　　　//プロセスモードを更新しないと、機能側の状態とWeb側の状態が異なったままになる
+　　　　　　if (clsCommonFunc.CBln(await VerifyLabelMoveExecute()) == false)
+　　　　　　　　return;
 　　　}
 
 　　　private void txt範囲_Validated(object sender, System.EventArgs e)
