@@ -59,6 +59,8 @@ public class frm検索フィルター : Form
         cmbフィルター選択.RecordSource = strSql;
         cmbフィルター選択.RefreshList();
 
+        SetAddFilterList();
+
         if (strSelFilterName != "")
         {
              cmbフィルター選択.SelectedValue = strSelFilterName;
@@ -86,6 +88,7 @@ public class frm検索フィルター : Form
             // asking for a name.
             strCurFilterName = "@@@詳細検索@@@";
 
+            SetAddFilterList();
             LoadFilter();
 
         }
@@ -95,7 +98,6 @@ public class frm検索フィルター : Form
             txtフィルター名.Focus();
         }
 
-        SetAddFilterList();
         this.Text = strFilterMode;
 
      }
@@ -489,6 +491,8 @@ public class frm検索フィルター : Form
                             strMsg = "検索フィルター「" + strFilterName + "」は既に登録されています。";
                             strMsg = strMsg + "\nフィルター名を変更してください。";
                             MessageBox.Show(strMsg, "メッセージ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            cDm.CloseDB();
+                            return false;
                         }
                     }
                     else
