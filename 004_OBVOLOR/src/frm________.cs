@@ -391,6 +391,12 @@ public partial class frm価格検討印刷選択 : Form
                 // Sites with a zero coordinate are left out, because they cannot centre the map.
                 strSQL += string.Format(" WHERE (位置座標X <> 0 AND 位置座標Y <> 0) AND 価格時点 = {0}", clsConst.DataYear());
                 strSQL += " ORDER BY 標準地番号;";
+                if (clsConst.Mode() != "評価地点")
+                {
+                    strSQL = "SELECT 標準地番号１ & ' ' & IIf(標準地番号２ = '20', '', 標準地番号２) &' - ' & 標準地番号３ AS 表示名, 標準地番号１ &';' & 標準地番号２ & ';' & 標準地番号３ AS キー, 所在地番 AS 住所 FROM tbl検討標準地";
+                    strSQL += string.Format(" WHERE 区分 = '{0}'", clsConst.TargetDataKind());
+                    strSQL += " ORDER BY 県コード, 市区町村コード, 標準地番号１, 標準地番号２, 標準地番号３;";
+                }
 
                 cmb選択標準地.DataBaseName = clsConst.MainDBFName();
                 cmb選択標準地.RecordSource = (strSQL);
