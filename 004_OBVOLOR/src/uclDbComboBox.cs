@@ -369,10 +369,8 @@ public partial class uclDbComboBox : ComboBox
                 // e.Graphics, so it is the same for every row.
                 SizeF colWidth = objGraphics.MeasureString(new string('0', lstColWidths[intCol]), this.Font);
                 objGraphics.Dispose();
-                // xPos is set to the measured width alone, with no running total and no Bounds.X
-                // offset. Separators land correctly only when each width entry already counts from
-                // the left edge.
-                xPos = colWidth.Width;
+                // xPos advances by the measured width, so each separator follows the previous one.
+                xPos += colWidth.Width;
                 e.Graphics.DrawLine(objPen, xPos, (float)e.Bounds.Top, xPos, (float)e.Bounds.Bottom);
                 intCol++;
             }
@@ -511,7 +509,10 @@ public partial class uclDbComboBox : ComboBox
         blnChangeSkip = false;
         //頭出し変換を行ってはいけないコンボボックスのスタイル
         if (this.DropDownStyle == ComboBoxStyle.DropDownList)
+        {
+            base.OnKeyDown(e);
             return;
+        }
         //頭出し変換後、表示項目を全範囲選択できなくするおまじない
         switch (e.KeyCode)
         {
@@ -619,10 +620,16 @@ public partial class uclDbComboBox : ComboBox
     protected override void OnValidating(CancelEventArgs e)
     {
         if (this.DropDownStyle == ComboBoxStyle.DropDownList)
+        {
+            base.OnValidating(e);
             return;
+        }
         // The check runs only when DataCheck is set, and empty text always passes.
         if (blnDataCheck == false)
+        {
+            base.OnValidating(e);
             return;
+        }
         // SearchListItem also selects the first match, so text that starts any row's display name
         // passes even if it is incomplete.
         if (this.Text != "" && SearchListItem(this.Text) == false)
@@ -716,7 +723,7 @@ public partial class uclDbComboBox : ComboBox
             return true;
         }
         //日本語が入力されたとき
-        drsList = this.dtList.Select("表示名 Like '" + strFilterWord + "*'");
+        drsList = this.dtList.Select("表示名 Like '" + string.Concat(strFilterWord.Select(c => (c == '[' || c == ']') ? "[" + c + "]" : c.ToString())) + "*'");
         if (drsList.Length == 0)
             return false;
         blnChangeSkip = true;
