@@ -225,7 +225,7 @@ static public class clsDateConv
 		// replacements.
 		strOutTo = strFormat.Replace("ggg", strEraName);
 		strOutTo = strOutTo.Replace("gg", clsCmnFunc.LeftString(strEraName, 1));
-		strOutTo = strOutTo.Replace("g", strEraCode);
+		strOutTo = strOutTo.Replace("g", "\u0001");
 
 		// Year 1 is written as "元" only when the output contains "年".
 		if (intYear == 1 && strOutTo.IndexOf("年") >= 0)
@@ -262,6 +262,7 @@ static public class clsDateConv
 		}
 		strOutTo = strOutTo.Replace("dd", string.Format("{0:00}", bytDay));
 		strOutTo = strOutTo.Replace("d", bytDay.ToString());
+		strOutTo = strOutTo.Replace("\u0001", strEraCode);
 
 		return strOutTo;
 	}

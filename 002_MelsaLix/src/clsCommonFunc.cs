@@ -434,7 +434,7 @@ public static class clsCommonFunc
         strTemp = strFormat.Replace("ggg", strEraName);
         // Longer tokens are replaced before their one-letter forms, so "ee" and "MM" are not taken
         // as two single letters.
-        strTemp = strTemp.Replace("g", strMarkName);
+        strTemp = strTemp.Replace("g", "\u0001");
         // The first year shows as 元 only when the format contains 年. "ggge年" gives era name plus
         // "元年", and without 年 it stays "1".
         if (intYear == 1 && strTemp.IndexOf("年") >= 0)
@@ -451,6 +451,7 @@ public static class clsCommonFunc
         strTemp = strTemp.Replace("M", bytMonth.ToString());
         strTemp = strTemp.Replace("dd", string.Format("{0:00}", bytDay));
         strTemp = strTemp.Replace("d", bytDay.ToString());
+        strTemp = strTemp.Replace("\u0001", strMarkName);
 
         return strTemp;
     }
