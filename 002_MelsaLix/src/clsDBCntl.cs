@@ -646,7 +646,10 @@ public class clsDBCntl
 
         BackUpDataBase(strPath, strHeader, strTblNames);
 
-        // Throws if the zip file already exists.
+        if (File.Exists(strZipName))
+        {
+            File.Delete(strZipName);
+        }
         ZipFile.CreateFromDirectory(strPath, strZipName);
 
         Directory.Delete(strPath, true);
