@@ -311,6 +311,7 @@ public class uclDbComboBox : System.Windows.Forms.ComboBox
         blnChangeSkip = false;
         if (this.DropDownStyle == ComboBoxStyle.DropDownList)
         {
+            base.OnKeyDown(e);
             return;
         }
         switch (e.KeyCode)
