@@ -1,5 +1,5 @@
 // Stand-in for FarPoint Spread for WinForms (FpSpread grid control; not served by any registry).
-// Only the members 004 calls (part-004.md §5). The sheet (SheetView) holds the cells; FpSpread shows its first
+// Only the members 004 calls. The sheet (SheetView) holds the cells; FpSpread shows its first
 // sheet in a DataGridView: columns from Columns[i] (cell type, label, width, visible, locked, colours), rows from
 // the cells. A click on an unlocked check cell toggles it and raises ButtonClicked; locked columns are read-only.
 using System;
