@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Web.WebView2 (WinForms WebView2 control + CoreWebView2) and for the map page it shows
-// (plotinfo JSON shape: the doc comment of プロット情報作成_相続税, 004_OBVOLOR/src/frm______.8.cs). The real control needs the Edge runtime
+// (plotinfo JSON shape: the doc comment of プロット情報作成_相続税, 004_OBVOLOR/src/frm価格検討印刷.プロット情報.cs). The real control needs the Edge runtime
 // and WebView2Loader.dll; the page lives on a map server that can't be had. This control keeps the page's element
 // store (id -> value), answers the three script shapes the code sends, draws the plotted markers with GDI+ at
 // web-mercator positions, and turns mouse input into the page's eventflag values:
