@@ -925,8 +925,7 @@ public partial class frm価格検討印刷 : System.Windows.Forms.Form
 　　　　　　}
 
 　　　　　　//プロセスモードを更新しないと、機能側の状態とWeb側の状態が異なったままになる
-　　　　　　if (clsCommonFunc.CBln(await VerifyLabelMoveExecute()) == false)
-　　　　　　　　return;
+　　　　　　await VerifyLabelMoveExecute();
 　　　}
 
 　　　private void txt範囲_Validated(object sender, System.EventArgs e)
