@@ -420,8 +420,8 @@ public class clsPopupSetting
 						udtItems.Add(udtItem);
 					}
 				}
-				cRs.MoveNext();
 			}
+			cRs.MoveNext();
 		}
 		// This sorts by intSortNum so that the popup order follows the fixed numbers in the 宅地
 		// cases instead of the table's column order. OrderBy is stable, so equal numbers keep
@@ -586,8 +586,8 @@ public class clsPopupSetting
 						udtItems.Add(udtItem);
 					}
 				}
-				cRs.MoveNext();
 			}
+			cRs.MoveNext();
 		}
 		cRs.Close();
 		cDB.CloseDB();

@@ -542,6 +542,8 @@ public partial class frm任意情報登録 : Form
                     if (intRtn == DialogResult.Yes)
                     {
                         btnSave_Click(sender, e);
+                        // A refused save leaves blnEditFlag set, and the form stays open with the edits.
+                        e.Cancel = blnEditFlag;
                         return;
                     }
                 }

@@ -283,9 +283,12 @@ namespace Suite.Tests
             {
                 var entry = Entry("B地点", "駅");   // renamed to a title already there: refused
                 Call(entry, "btnSave_Click");
+                entry.Close();   // はい (save) is refused too: the window and the edits stay
+                Assert.False(entry.IsDisposed);
                 Call(entry, "btnDelete_Click");
                 Assert.StartsWith("入力エラー:すでに同じタイトル", answers.Texts[0]);
-                Assert.Equal("削除:任意情報［C地点］を削除します。\nよろしいですか？", answers.Texts[1]);
+                Assert.StartsWith("入力エラー:すでに同じタイトル", answers.Texts[2]);
+                Assert.Equal("削除:任意情報［C地点］を削除します。\nよろしいですか？", answers.Texts[3]);
             }
             Settle(map);
             Assert.DoesNotContain("任C地点*", Markers(map));
